@@ -26,6 +26,15 @@ namespace InstallTool
         }
 
         /// <summary>
+        /// 出力ファイル名(SetFilePath が呼ばれるまで使われる)
+        /// </summary>
+        public string fileName
+        {
+            get { return _fileFullPath; }
+            set { _fileFullPath = value; }
+        }
+
+        /// <summary>
         /// These methods are async void, so callers cannot await them or see their exceptions. The
         /// semaphore makes writes from overlapping calls take turns on the shared file, and every
         /// failure is swallowed so logging never stops the tool.
@@ -355,6 +364,27 @@ namespace InstallTool
         public int nBottom = -1;
         
     }
+
+    public struct stPoint
+    {
+        // Fields
+        public int nX;
+        public int nY;
+    }
+
+    public struct stIP
+    {
+        // Fields
+        public int nIP0;
+        public int nIP1;
+        public int nIP2;
+        public int nIP3;
+    }
+
+    /// <summary>
+    /// View の LED 切替状態
+    /// </summary>
+    public enum LED { OFF = 0, ON = 1 }
 
     public class SettingData
     {

@@ -19,13 +19,6 @@ namespace InstallTool
     public partial class FormMain : Form
     {
         public ProgressForm progressForm = new ProgressForm();
-        public enum EnumPanelDivisionCount
-        {
-            Division1,
-            Division2,
-            Division4,
-            Division6
-        }
         public EnumPanelDivisionCount PanelDivisionCount { get; set; } = EnumPanelDivisionCount.Division1;
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace InstallTool
                 // column 0, so adding a unit behaves like ticking its connect cell.
                 if ((0 <= nRowIndex) && (rows < rows2))
                 {
-                    tbl.Rows[nRowIndex][(int)GridColumn.CONNECT] = true;
+                    tbl.Rows[nRowIndex][COL_INDEX_CONNECT] = true;
                     dataGridView1.Rows[nRowIndex].Selected = true;
 
                     DataGridViewCellEventArgs evtArgs = new DataGridViewCellEventArgs(0, nRowIndex);
@@ -96,7 +96,7 @@ namespace InstallTool
             {
                 // Each row's PORT cell is parsed as text, so a row holding a non-numeric port
                 // throws here.
-                if (dr[(int)GridColumn.IP].ToString().Equals(ip) && int.Parse(dr[(int)GridColumn.PORT].ToString()) == port)
+                if (dr[COL_INDEX_IP].ToString().Equals(ip) && int.Parse(dr[COL_INDEX_PORT].ToString()) == port)
                 {
                     retValue = true;
                     break;
@@ -148,8 +148,8 @@ namespace InstallTool
                         {
                             break;
                         }
-                        string ipaddr = selectRow.Cells[(int)GridColumn.IP].Value.ToString();
-                        int port = int.Parse(selectRow.Cells[(int)GridColumn.PORT].Value.ToString());
+                        string ipaddr = selectRow.Cells[COL_INDEX_IP].Value.ToString();
+                        int port = int.Parse(selectRow.Cells[COL_INDEX_PORT].Value.ToString());
 
                         View view = GetConnecedView(ipaddr, port);
                         //設定
@@ -319,7 +319,7 @@ namespace InstallTool
                 }
 
                 DataGridViewRow dr = dataGridView1.Rows[nIndex];
-                if (dr.Cells[(int)GridColumn.IP].Value.ToString().Equals(ip) && int.Parse(dr.Cells[(int)GridColumn.PORT].Value.ToString()) == port)
+                if (dr.Cells[COL_INDEX_IP].Value.ToString().Equals(ip) && int.Parse(dr.Cells[COL_INDEX_PORT].Value.ToString()) == port)
                 {
                     retValue = true;
                     break;
@@ -421,7 +421,7 @@ namespace InstallTool
             foreach (DataRow dr in tbl.Rows)
             {
                 // The CONNECT cell is cast to bool, so DBNull in that column throws here.
-                if ((dr[(int)GridColumn.CONNECT] != null) && ((bool)dr[(int)GridColumn.CONNECT] == true))
+                if ((dr[COL_INDEX_CONNECT] != null) && ((bool)dr[COL_INDEX_CONNECT] == true))
                 {
                     nCount++;
                 }
@@ -462,8 +462,8 @@ namespace InstallTool
             {
                 return returnValue;
             }
-            string _ip = selectRows[0].Cells[(int)GridColumn.IP].Value.ToString();
-            int _port = int.Parse(selectRows[0].Cells[(int)GridColumn.PORT].Value.ToString());
+            string _ip = selectRows[0].Cells[COL_INDEX_IP].Value.ToString();
+            int _port = int.Parse(selectRows[0].Cells[COL_INDEX_PORT].Value.ToString());
             returnValue = GetConnecedView(_ip, _port);
             return returnValue;
         }
@@ -498,20 +498,20 @@ namespace InstallTool
             // previous unit are not carried over.
             InitHvcfInfo(view);
 
-            string _ip = row.Cells[(int)GridColumn.IP].Value.ToString();
-            int _port = int.Parse(row.Cells[(int)GridColumn.PORT].Value.ToString());
+            string _ip = row.Cells[COL_INDEX_IP].Value.ToString();
+            int _port = int.Parse(row.Cells[COL_INDEX_PORT].Value.ToString());
 
-            string _hvcfName = row.Cells[(int)GridColumn.HVCF_NAME].Value.ToString();
+            string _hvcfName = row.Cells[COL_INDEX_NAME].Value.ToString();
             view.HvcfInfo.Connection.IP = _ip;
             view.HvcfInfo.Connection.Port = _port;
             view.HvcfInfo.HVCFName = _hvcfName;
             view.HvcfInfo.HVCFFullName = string.Format("{0}({1})[{2}]", _ip, _port, _hvcfName);
-            view.HvcfInfo.BaseActionMode = int.Parse(row.Cells[(int)GridColumn.CONSTANT].Value.ToString());
+            view.HvcfInfo.BaseActionMode = int.Parse(row.Cells[COL_INDEX_BASE_ACTION_MODE].Value.ToString());
             // The view ID is the number after "view" in the control name. A name such as "view3"
             // gives 3, and the grid's ID cell gets the same value.
             view.HvcfInfo.ID = int.Parse(view.Name.Replace("view", ""));
-            row.Cells[(int)GridColumn.STATUS].Value = COL_STATUS_CONNECTING;
-            row.Cells[(int)GridColumn.ID].Value = int.Parse(view.Name.Replace("view", ""));
+            row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_CONNECTING;
+            row.Cells[COL_INDEX_ID].Value = int.Parse(view.Name.Replace("view", ""));
             // Delete is disabled and the row made read-only while the connection is being made, so
             // the row cannot be removed or edited mid-connect.
             buttonHvcfDel.Enabled = false;
@@ -532,8 +532,8 @@ namespace InstallTool
                     return;
                 }
                 DataGridViewRow row = dataGridView1.SelectedRows[0];
-                string _ip = row.Cells[(int)GridColumn.IP].Value.ToString();
-                int _port = int.Parse(row.Cells[(int)GridColumn.PORT].Value.ToString());
+                string _ip = row.Cells[COL_INDEX_IP].Value.ToString();
+                int _port = int.Parse(row.Cells[COL_INDEX_PORT].Value.ToString());
 
                 View view = GetConnecedView(_ip, _port);
                 // view is used without a null check, so the selected row must have a matching view
@@ -669,7 +669,7 @@ namespace InstallTool
                 {
                     // Cell values are compared with object.Equals, so the PORT cell must hold an
                     // int and the IP cell a string for a match to be found.
-                    if ((r.Cells[(int)GridColumn.IP].Value.Equals(tempIP)) && (r.Cells[(int)GridColumn.PORT].Value.Equals(tempPort)))
+                    if ((r.Cells[COL_INDEX_IP].Value.Equals(tempIP)) && (r.Cells[COL_INDEX_PORT].Value.Equals(tempPort)))
                     {
                         // The row that belongs to the unit being edited is skipped, so keeping the
                         // unit's current IP and port is not reported as a duplicate.

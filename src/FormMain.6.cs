@@ -194,22 +194,22 @@ namespace InstallTool
 
                     if (view.HvcfInfo.IsAcquired)
                     {
-                        row.Cells[(int)COLNUM.STATUS].Value = COL_STATUS_CONNECTED;
-                        row.Cells[(int)COLNUM.ID].Value = view.HvcfInfo.ID;
-                        row.Cells[(int)COLNUM.FIRMVER].Value = view.HvcfInfo.Version;
+                        row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_CONNECTED;
+                        row.Cells[COL_INDEX_ID].Value = view.HvcfInfo.ID;
+                        row.Cells[COL_INDEX_VERSION_INFO].Value = view.HvcfInfo.Version;
                         buttonHvcfDel.Enabled = false;
                     }
                     else if (!view.HvcfInfo.Connection.IP.Equals(string.Empty))
                     {
-                        row.Cells[(int)COLNUM.STATUS].Value = COL_STATUS_CONNECTING;
-                        row.Cells[(int)COLNUM.ID].Value = view.HvcfInfo.ID;
+                        row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_CONNECTING;
+                        row.Cells[COL_INDEX_ID].Value = view.HvcfInfo.ID;
                         buttonHvcfDel.Enabled = false;
                     }
                     else
                     {
-                        row.Cells[(int)COLNUM.STATUS].Value = COL_STATUS_DISCONNECT;
+                        row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_DISCONNECT;
                         // -1 in the ID cell marks a row with no connected unit.
-                        row.Cells[(int)COLNUM.ID].Value = -1;
+                        row.Cells[COL_INDEX_ID].Value = -1;
                         buttonHvcfDel.Enabled = true;
                     }
                 }
@@ -220,8 +220,8 @@ namespace InstallTool
                         return;
                     }
 
-                    row.Cells[(int)COLNUM.STATUS].Value = COL_STATUS_DISCONNECT;
-                    row.Cells[(int)COLNUM.ID].Value = -1;
+                    row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_DISCONNECT;
+                    row.Cells[COL_INDEX_ID].Value = -1;
                     buttonHvcfDel.Enabled = true;
                     return;
                 }
@@ -523,15 +523,15 @@ namespace InstallTool
                     lblName3.Text = view.HvcfInfo.HVCFName;
                     switch (view.HvcfInfo.BaseActionMode)
                     {
-                        case (Byte)BaseActionMode.Call:
+                        case (Byte)EnumBaseActionMode.Default:
                             rdoBaseActionModeDefault.Checked = true;
                             break;
 
-                        case (Byte)BaseActionMode.Meeting:
+                        case (Byte)EnumBaseActionMode.Meeting:
                             rdoBaseActionModeMeeting.Checked = true;
                             break;
 
-                        case (Byte)BaseActionMode.Passway:
+                        case (Byte)EnumBaseActionMode.Passway:
                             rdoBaseActionModePassway.Checked = true;
                             break;
                     }
@@ -593,7 +593,7 @@ namespace InstallTool
                 }
             }
             // Ver1.1.1.15404より後 お願いしますV2 と Ver1.1.1.16677 の客先PJ用対応
-            string FwVersion = dataGridView1.SelectedRows[0].Cells[(int)COLNUM.FIRMVER].Value.ToString();
+            string FwVersion = dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString();
             // Newer firmware gives some of the same fields a different meaning. This branch hides
             // the unused boxes and relabels and moves the rest, for example contraction 0..2 for
             // the merge ratios and expansion 0 and 1 for tracking distance and merge mode. The

@@ -9,10 +9,6 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using System.Configuration;
 
-using Hvc.HvcFunction;
-using Hvc.SettingFile;
-using Hvc.HvcTypeFunction;
-using Hvc;
 
 namespace InstallTool
 {
