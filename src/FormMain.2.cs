@@ -100,6 +100,7 @@ namespace InstallTool
                 FormMain.BulkParameterWaitCount = int.Parse(ConfigurationManager.AppSettings["BulkParameterWaitCount"].ToString());
 
                 FormMain.IsDemo = ConfigurationManager.AppSettings["IsDemo"].ToString() == "1" ? true : false;
+                FormMain.DefaultIP = ConfigurationManager.AppSettings["DefaultIP"].ToString();
 
                 if (Program.DevLan.Equals("ja"))
                 {

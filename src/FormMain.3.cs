@@ -22,7 +22,7 @@ namespace InstallTool
         {
             try
             {
-                string strIP = "192.168.167.100";
+                string strIP = DefaultIP;
                 int nPort = 9600;
 
                 if (IsOverlapIpPort(strIP, nPort))

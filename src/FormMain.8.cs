@@ -54,6 +54,8 @@ namespace InstallTool {
         public static bool IsDebug = false;
         // デバッグモード時のIPアドレス
         public static string DebugIP = string.Empty;
+        // 追加ボタンで登録するIPアドレス
+        public static string DefaultIP = string.Empty;
         // デモモード
         public static bool IsDemo = false;
 
