@@ -750,6 +750,8 @@ namespace InstallTool
                 return 0;
             if (int.Parse(strs[3])>1)
                 return 1;
+            if (int.Parse(strs[3])<1)
+                return 0;
             if (int.Parse(strs[4])>=15404)
                 return 1;
             return 0;
