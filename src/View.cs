@@ -2681,9 +2681,7 @@ namespace InstallTool
 			{
 				nRet = Command.ERROR_IMAGE;
 				FormMain.ErrorLogger.WriteErrorLog(ex);
-				// Here the formatted error text gets only the code, while other callers also pass
-				// the device name first.
-				this.errorDialogInThread(String.Format(ErrorForm.txtErrorGetImage, nRet.ToString("X2") + "h"));
+				this.errorDialogInThread(String.Format(ErrorForm.txtErrorGetImage, this._hvcfInfo.HVCFFullName, nRet.ToString("X2") + "h"));
 			}
 			finally
 			{
