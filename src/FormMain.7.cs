@@ -498,7 +498,7 @@ namespace InstallTool
             {
                 grpHight.Enabled = true;
                 grpSaveTime.Enabled = true;
-                panel4.Enabled = false;
+                panel4.Enabled = true;
                 grpActionMode.Enabled = true;
                 grpMask.Enabled = true;
                 grpHost.Enabled = true;
