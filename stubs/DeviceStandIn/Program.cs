@@ -39,7 +39,7 @@ namespace DeviceStandIn
         public int InstallationHeight = 3000;
         public byte SavingTime = 5;
         public byte ActionMode;
-        public byte LED = 1;
+        public byte LED = 0;
         public byte PIR;
         public byte[][] Custom = new byte[12][];           // 12 blocks of 200 bytes
         public int[] Center = Enumerable.Range(0, 18).Select(i => 100 + i).ToArray(); // 18 values for 0x6C

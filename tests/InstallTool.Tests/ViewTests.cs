@@ -55,6 +55,62 @@ namespace InstallTool.Tests
             }
         }
 
+        [Fact]
+        public void ViewButtonsSwitchTheLedRetakeTheImageAndEnlargeTheView()
+        {
+            var unit = new DeviceUnit(0);
+            var other = new DeviceUnit(0);
+            using (var server = new DeviceServer(unit, other))
+            using (var w = Start(server, unit, other))
+            {
+                View view = w.Connect(0);
+                w.Connect(1, "view2");
+                Assert.Equal(FormMain.EnumPanelDivisionCount.Division4, w.Ui(() => w.Form.PanelDivisionCount));
+
+                var led = w.Ui(() => (CheckBox)MainWindow.Find(view, "chkLED"));
+                w.Ui(() => led.Checked = true);
+                MainWindow.WaitFor(() => unit.LED == 1);
+                w.Ui(() => led.Checked = false);
+                MainWindow.WaitFor(() => unit.LED == 0);
+
+                int images = Count(unit, 0x82);
+                w.CallOn(view, "btnImage_Click", null, System.EventArgs.Empty);
+                MainWindow.WaitFor(() => Count(unit, 0x82) == images + 1);
+
+                var expansion = w.Ui(() => (CheckBox)MainWindow.Find(view, "chkExpansion"));
+                var single = w.Get<SplitContainer>("scSplit1");
+                w.Ui(() => expansion.Checked = true);
+                Assert.Same(single.Panel1, w.Ui(() => view.Parent));
+                w.Ui(() => expansion.Checked = false);
+                Assert.NotSame(single.Panel1, w.Ui(() => view.Parent));
+                Assert.Same(w.Ui(() => view.HvcfInfo.OyaSplitterPanel), w.Ui(() => view.Parent));
+            }
+        }
+
+        [Fact]
+        public void AnAddressWithNoUnitShowsTheConnectionError()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            using (var w = new MainWindow(false, port))
+            {
+                w.Tick(0, true);
+                string text = string.Format(ErrorForm.txtErrorConnection, "127.0.0.1(" + port + ")[Unit " + port + "]");
+                MainWindow.WaitFor(() => System.Array.IndexOf(w.Errors, text) >= 0);
+                MainWindow.WaitFor(() => w.Cell(0, 4) == "Disconnect" && w.Cell(0, 0) == "False");
+            }
+        }
+
+        private static int Count(DeviceUnit unit, byte command)
+        {
+            lock (unit.Received)
+            {
+                return unit.Received.FindAll(b => b == command).Count;
+            }
+        }
+
         internal static MainWindow Start(DeviceServer server, params DeviceUnit[] units)
         {
             server.Start();
