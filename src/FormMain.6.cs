@@ -603,6 +603,8 @@ namespace InstallTool
                 label63.Top = 85;
                 txtBaseThreshold.Top = 80;
                 label63.Text = (Program.DevLan.Equals("ja")) ? "動体差分閾値 : " : "Motion detection difference threshold :";
+                label63.Visible = txtBaseThreshold.Visible = label55.Visible = label56.Visible = label62.Visible = txtHumanThreshold.Visible = true;
+                txtMotionContractionPixcel0.Visible = txtMotionContractionPixcel1.Visible = txtMotionContractionPixcel2.Visible = txtMotionExpansionPixcel0.Visible = txtMotionExpansionPixcel1.Visible = true;
                 label39.Visible = false;
                 txtCalibration.Visible = false;
                 label25.Visible = false;
@@ -783,6 +785,7 @@ namespace InstallTool
                     txtMotionExpansionPixcel0.Top = 230;
                     txtMotionExpansionPixcel1.Top = 230;
                     txtMotionExpansionPixcel2.Top = 230;
+                    txtMotionExpansionPixcel2.Visible = true;
                     label55_2.Text = "";
                     label55_2.Visible = false;
                     label56_2.Text = "";
