@@ -198,7 +198,7 @@ namespace DeviceStandIn
                     case 0x73: // set custom: fixed 8, index 8-9, 200 bytes from 10
                         if (!HasFixed(p, 210) || Get16(p, 8) > 11) return Error(out info);
                         Array.Copy(p, 10, Custom[Get16(p, 8)], 0, 200);
-                        info = Get16(p, 8).ToString();
+                        info = Get16(p, 8) + ": " + BitConverter.ToString(p, 10, 200);
                         return Reply(6, 0);
                     case 0x74: // get custom: fixed 8, index 8-9; reply 200 bytes from 6
                         if (!HasFixed(p, 10) || Get16(p, 8) > 11) return Error(out info);
