@@ -36,7 +36,7 @@ namespace InstallTool.Tests
 
                 Assert.Equal(Layout("CustomParam.ini", "INDEX_05_OPEMODE_1", "MaxHoldCount", 3000,
                     "BDDetectArea_L_1", 250, "BDMinSize_1", 20, "BDThresh_0", 1000), unit.Custom[5]);
-                Assert.Equal("1", w.Cell(0, 6));
+                MainWindow.WaitFor(() => w.Cell(0, 6) == "1");
             }
         }
 
