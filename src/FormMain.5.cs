@@ -1105,7 +1105,7 @@ namespace InstallTool
 
                 this.openFileDialog1.Filter = Program.DevLan.Equals("ja")
                                         ? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*"
-                                        : "config file (* .config) | * .config | all files (*. *) | *. *";
+                                        : "config file (*.config)|*.config|all files (*.*)|*.*";
                 // FilterIndex is 1-based, so 2 preselects the all-files filter.
                 this.openFileDialog1.FilterIndex = 2;
 
@@ -1177,7 +1177,7 @@ namespace InstallTool
                 this.saveFileDialog1.InitialDirectory = "";
                 this.saveFileDialog1.Filter = Program.DevLan.Equals("ja")
                                             ? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*"
-                                            : "config file (* .config) | * .config | all files (*. *) | *. *";
+                                            : "config file (*.config)|*.config|all files (*.*)|*.*";
 
                 this.saveFileDialog1.FilterIndex = 2;
 
