@@ -767,7 +767,7 @@ namespace InstallTool
                 saveFileDialog1.FileName = CONFIG_FILE_NAME_BULK_PARAMETER;
                 saveFileDialog1.InitialDirectory = "";
 
-                saveFileDialog1.Filter =  Program.DevLan.Equals("ja") ? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*":"config file (* .config) | * .config | all files (*. *) | *. *";
+                saveFileDialog1.Filter =  Program.DevLan.Equals("ja") ? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*":"config file (*.config)|*.config|all files (*.*)|*.*";
                 // Index 2 selects the second filter pair, all files, as the default.
                 saveFileDialog1.FilterIndex = 2;
                 saveFileDialog1.Title = Program.DevLan.Equals("ja") ? "保存先のファイルを選択してください":"Select a file to save to";
@@ -1034,7 +1034,7 @@ namespace InstallTool
             openFileDialog1.FileName = CONFIG_FILE_NAME_BULK_PARAMETER;
             openFileDialog1.InitialDirectory = "";
 
-            openFileDialog1.Filter = Program.DevLan.Equals("ja")? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*":"config file (* .config) | * .config | all files (*. *) | *. *";
+            openFileDialog1.Filter = Program.DevLan.Equals("ja")? "configファイル(*.config)|*.config|すべてのファイル(*.*)|*.*":"config file (*.config)|*.config|all files (*.*)|*.*";
             openFileDialog1.FilterIndex = 2;
             openFileDialog1.Title = Program.DevLan.Equals("ja") ? "設定ファイルを選択してください" : "Select a configuration file";
 
