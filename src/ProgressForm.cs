@@ -15,7 +15,6 @@ namespace InstallTool {
         public static string txtSettingParameter = Resources.txtSettingParameter;
         public static string txtSettingCustom = Resources.txtSettingCustom;
 
-        private IContainer components;
         private Label label1;
 
         public ProgressForm() {
@@ -28,13 +27,6 @@ namespace InstallTool {
                 this.Location = new Point(this.Owner.Location.X + (this.Owner.Width - Width) / 2,
                     this.Owner.Location.Y + (this.Owner.Height - Height) / 2);
             }
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent() {

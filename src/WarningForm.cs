@@ -17,7 +17,6 @@ namespace InstallTool {
         public static string txtWarningEditParameterCanncel = Resources.txtWarningEditParameterCanncel;
         public static string txtWarningEditCustomCanncel = Resources.txtWarningEditCustomCanncel;
 
-        private IContainer components;
         private TextBox textBox1;
         private Button buttonOK;
         private Button buttonCancel;
@@ -44,13 +43,6 @@ namespace InstallTool {
             this.textBox1.Select(0, 0);
             this.Location = new Point(this.Owner.Location.X + (this.Owner.Width - Width) / 2,
                 this.Owner.Location.Y + (this.Owner.Height - Height) / 2);
-        }
-
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent() {
