@@ -226,10 +226,10 @@ namespace InstallTool
                 {
                     ip = adr.ToString();
                 }
-                // This dialog is created and shown from the background thread running
-                // NetworkSearch.
-                FormNetwork frmNetwork = new FormNetwork(ip);
-                if (frmNetwork.ShowDialog() == DialogResult.OK)
+                // This dialog is created and shown on the UI thread through Invoke (Mono's Windows
+                // Forms fails with a second UI thread); the search thread waits for it.
+                FormNetwork frmNetwork = null;
+                if ((DialogResult)this.Invoke(new Func<DialogResult>(() => (frmNetwork = new FormNetwork(ip)).ShowDialog())) == DialogResult.OK)
                 {
                     int nStart = int.Parse(frmNetwork.IPStart.Substring(frmNetwork.IPStart.LastIndexOf('.') + 1));
                     int nEnd = int.Parse(frmNetwork.IPEnd.Substring(frmNetwork.IPEnd.LastIndexOf('.') + 1));
