@@ -67,7 +67,7 @@ namespace InstallTool.Tests
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            ready.Wait();
+            Assert.True(ready.Wait(30000), "the UI thread did not start");
             return host;
         }
 
