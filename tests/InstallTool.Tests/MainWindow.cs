@@ -56,6 +56,9 @@ namespace InstallTool.Tests
 
         private static Control StartHost()
         {
+            // Mono's file dialog reopens the folder it last showed, kept in this file; a folder
+            // that is gone makes it refuse every typed path with a modal box.
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config"));
             Control host = null;
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
