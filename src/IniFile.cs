@@ -6,10 +6,10 @@ namespace InstallTool {
     /// INIファイル読み込み([section] と key=value の形式)
     /// </summary>
     public class IniFile {
-        private string _fileName;
+        private string[] _lines;
 
         public IniFile(string fileName) {
-            this._fileName = fileName;
+            this._lines = File.ReadAllLines(fileName);
         }
 
         /// <summary>
@@ -17,7 +17,7 @@ namespace InstallTool {
         /// </summary>
         public string Read(string section, string key) {
             string current = null;
-            foreach (string raw in File.ReadAllLines(this._fileName)) {
+            foreach (string raw in this._lines) {
                 string line = raw.Trim();
                 if (line.StartsWith("[") && line.EndsWith("]")) {
                     current = line.Substring(1, line.Length - 2).Trim();
