@@ -28,10 +28,7 @@ namespace InstallTool.Tests
                 w.Ui(() => w.Get<CheckBox>("chkEditParameter").Checked = true);
                 w.Ui(() => w.Get<RadioButton>("rdoSavingTimeON").PerformClick());
                 w.Ui(() => w.Get<NumericUpDown>("nudSavingTime").Value = 12);
-                w.Click("buttonUpdateParameter_Click");
-                w.Answer<WarningForm>(DialogResult.OK);
-                MainWindow.WaitFor(() => w.Message == WarningForm.txtWarningUpdateParameter);
-                w.Answer<WarningForm>(DialogResult.OK);
+                w.Update("buttonUpdateParameter_Click", WarningForm.txtWarningUpdateParameter);
                 Assert.Equal(255, other.SavingTime);
 
                 w.Click("buttonSaveBulkParameter_Click");

@@ -29,10 +29,7 @@ namespace InstallTool.Tests
                 w.Ui(() => w.Get<ComboBox>("cmbHumanIndex").SelectedIndex = 0);
                 Edit(w, "txtHumanThreshold", "5000");
 
-                w.Click("buttonUpdateCustom_Click");
-                w.Answer<WarningForm>(DialogResult.OK);
-                MainWindow.WaitFor(() => w.Message == WarningForm.txtWarningUpdateCustom);
-                w.Answer<WarningForm>(DialogResult.OK);
+                w.Update("buttonUpdateCustom_Click", WarningForm.txtWarningUpdateCustom);
 
                 Assert.Equal(Layout("CustomParam.ini", "INDEX_05_OPEMODE_1", "MaxHoldCount", 3000,
                     "BDDetectArea_L_1", 250, "BDMinSize_1", 20, "BDThresh_0", 1000), unit.Custom[5]);
@@ -66,10 +63,7 @@ namespace InstallTool.Tests
                 Edit(w, "txtMotionExpansionPixcel1", "5");
                 Edit(w, "txtHumanThreshold", "10");
 
-                w.Click("buttonUpdateCustom_Click");
-                w.Answer<WarningForm>(DialogResult.OK);
-                MainWindow.WaitFor(() => w.Message == WarningForm.txtWarningUpdateCustom);
-                w.Answer<WarningForm>(DialogResult.OK);
+                w.Update("buttonUpdateCustom_Click", WarningForm.txtWarningUpdateCustom);
 
                 Assert.Equal(Layout("CustomParam_V1_1_1_15404_later.ini", "INDEX_09_OPEMODE_0", "MaxRetryCount", 3000,
                     "MaxHoldCount", 3000, "BaseThresh", 25500, "MOErosionPixel_B", 200, "MODilationPixel_B", 2,

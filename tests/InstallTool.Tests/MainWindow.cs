@@ -116,6 +116,25 @@ namespace InstallTool.Tests
             }
         }
 
+        /// <summary>Clicks an update button, confirms its warning and closes the "updated" message.</summary>
+        public void Update(string handler, string doneText)
+        {
+            Click(handler);
+            Answer<WarningForm>(DialogResult.OK);
+            WaitFor(() => Message == doneText);
+            Answer<WarningForm>(DialogResult.OK);
+        }
+
+        /// <summary>A loopback port that nothing listens on.</summary>
+        public static int FreePort()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
         /// <summary>Waits for an open form of type T and answers it with result.</summary>
         public T Answer<T>(DialogResult result) where T : Form
         {

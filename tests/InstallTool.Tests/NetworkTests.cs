@@ -18,7 +18,7 @@ namespace InstallTool.Tests
             {
                 w.Connect(0);
                 Assert.Equal(unit.Port.ToString(), w.Ui(() => w.Get<TextBox>("PorttextBox").Text));
-                int port = FreePort();
+                int port = MainWindow.FreePort();
                 Fill(w, "Gateway", "127.0.0.2");
                 Fill(w, "SubNetMask", "255.255.0.0");
                 w.Ui(() => w.Get<TextBox>("PorttextBox").Text = port.ToString());
@@ -80,7 +80,7 @@ namespace InstallTool.Tests
                         Assert.Equal(new[] { c[2] }, w.Errors);
                     }
 
-                    w.Ui(() => w.Get<TextBox>("PorttextBox").Text = FreePort().ToString());
+                    w.Ui(() => w.Get<TextBox>("PorttextBox").Text = MainWindow.FreePort().ToString());
                     w.Click("buttonUpdateNetwork_Click");
                     Close(w, w.Answer<WarningForm>(DialogResult.Cancel));
                     Assert.False(unit.WasReceived(0xE1));
@@ -103,14 +103,5 @@ namespace InstallTool.Tests
 
         /// <summary>Waits until an answered dialog has closed, so the next Answer finds the next one.</summary>
         internal static void Close(MainWindow w, Form dialog) => MainWindow.WaitFor(() => !w.Ui(() => dialog.Visible));
-
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
     }
 }

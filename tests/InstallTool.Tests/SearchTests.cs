@@ -69,7 +69,7 @@ namespace InstallTool.Tests
                     Assert.Contains(port, PortSearch(w, form, port - 2, port + 2));
                     Assert.Empty(PortSearch(w, form, port + 2, port - 2));
                     Assert.Equal(Resources.MessagePortLargeSmall, w.Message);
-                    int silent = FreePort();
+                    int silent = MainWindow.FreePort();
                     Assert.Empty(PortSearch(w, form, silent, silent));
                     Assert.Equal(Resources.MessagePortNoConnect, w.Message);
                     Assert.Contains(Resources.MessagePortLargeSmall, w.Errors);
@@ -98,15 +98,6 @@ namespace InstallTool.Tests
             return w.Ui(() => ((ListBox)MainWindow.Find(form, "lstPort")).Items.Cast<int>().ToArray());
         }
 
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
         [Fact]
         public void DebugScreenOpensOnlyWithIsDebugAndAnswersTheToolsCommandsWithTheDetectLinesInTurn()
         {
@@ -119,7 +110,7 @@ namespace InstallTool.Tests
                 // reload them), so IsDebug 1 cannot be set within this run: the screen is opened as the
                 // handler opens it when IsDebug is 1.
                 var form = w.Ui(() => { var f = new FormTest(); f.Show(); return f; });
-                int port = FreePort();
+                int port = MainWindow.FreePort();
                 var start = (CheckBox)MainWindow.Find(form, "chkStart1");
                 w.Ui(() =>
                 {

@@ -90,10 +90,7 @@ namespace InstallTool.Tests
         [Fact]
         public void AnAddressWithNoUnitShowsTheConnectionError()
         {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = MainWindow.FreePort();
             using (var w = new MainWindow(false, port))
             {
                 w.Tick(0, true);
