@@ -118,7 +118,8 @@ namespace InstallTool
                         // CurrentCellChanged is detached during Remove so the handler does not run
                         // for a row that is being deleted.
                         dataGridView1.CurrentCellChanged -= dataGridView1_CurrentCellChanged;
-                        dataGridView1.Rows.Remove(dataGridView1.Rows[i]);
+                        DataRow boundRow = ((DataRowView)dataGridView1.Rows[i].DataBoundItem).Row;
+                        boundRow.Table.Rows.Remove(boundRow);
                         dataGridView1.CurrentCellChanged += dataGridView1_CurrentCellChanged;
                         // After a removal, selection moves to the row that took the removed row's
                         // place, or to the row before it if the last row was removed. When the

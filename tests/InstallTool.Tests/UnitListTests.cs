@@ -28,5 +28,24 @@ namespace InstallTool.Tests
                 Assert.Equal("127.0.0.1", w.Ui(() => grid.Rows[0].Cells[1].Value));
             }
         }
+
+        [Fact]
+        public void DeleteRemovesOnlyTheSelectedUnitFromTheGridAndTheSavedList()
+        {
+            using (var w = new MainWindow(false, 9700, 9701, 9702))
+            {
+                var grid = w.Get<DataGridView>("dataGridView1");
+                w.Ui(() => grid.CurrentCell = grid.Rows[1].Cells[1]);
+                w.Ui(() => { grid.ClearSelection(); grid.Rows[1].Selected = true; });
+                w.Press("buttonHvcfDel_Click");
+                Assert.Equal(new[] { "9700", "9702" }, new[] { w.Cell(0, 2), w.Cell(1, 2) });
+                Assert.Equal(2, w.Ui(() => grid.Rows.Count));
+            }
+            using (var w = new MainWindow(keepSaved: true))
+            {
+                Assert.Equal(2, w.Ui(() => w.Get<DataGridView>("dataGridView1").Rows.Count));
+                Assert.Equal(new[] { "9700", "9702" }, new[] { w.Cell(0, 2), w.Cell(1, 2) });
+            }
+        }
     }
 }
