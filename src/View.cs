@@ -512,10 +512,6 @@ namespace InstallTool
 					{
 						this._hvcfCommand = new Command(this._hvcfSocket);
 
-						// The new address is stored before the command is sent, so on failure
-						// HvcfInfo already holds values the device never accepted.
-						this._hvcfInfo.Connection.IP = inIP;
-						this._hvcfInfo.Connection.Port = inPort;
 						// byte.Parse throws for parts over 255. The exception ends up as
 						// ERROR_NETWORK.
 						this._hvcfInfo.Connection.Gateway[0] = byte.Parse(gateWay.nIP0.ToString());
@@ -527,7 +523,14 @@ namespace InstallTool
 						this._hvcfInfo.Connection.SubnetMask[2] = byte.Parse(subNetmask.nIP2.ToString());
 						this._hvcfInfo.Connection.SubnetMask[3] = byte.Parse(subNetmask.nIP3.ToString());
 
-						nRet = this._hvcfCommand.UpdateNetwork(this._hvcfInfo.Connection.Port, this._hvcfInfo.Connection.IP, this._hvcfInfo.Connection.Gateway, this._hvcfInfo.Connection.SubnetMask);
+						nRet = this._hvcfCommand.UpdateNetwork(inPort, inIP, this._hvcfInfo.Connection.Gateway, this._hvcfInfo.Connection.SubnetMask);
+						// The new address is stored once the device has accepted it, so on failure
+						// the view keeps the address it is connected at.
+						if (nRet == Command.NORMAL)
+						{
+							this._hvcfInfo.Connection.IP = inIP;
+							this._hvcfInfo.Connection.Port = inPort;
+						}
 						iProgress.Report(localCount++);
 
 						// 再起動
@@ -2590,6 +2593,10 @@ namespace InstallTool
 
 			this.btnImage.BackgroundImage = GetResourceImage();
 			this.chkExpansion.BackgroundImage = this.GetResourceExpansionConnect();
+
+			// Unticked with its handler attached, as Connect does, so a running detection poll
+			// stops before the address is cleared.
+			this.chkDetect.Checked = false;
 						
 			// The handlers are detached while the boxes are reset on disconnect, so no LED command
 			// or view rescale is started.
@@ -2662,10 +2669,13 @@ namespace InstallTool
 						{
 							Bitmap bmpHVCF = new Bitmap(Command.IMAGE_EXPAND_SIZE, Command.IMAGE_EXPAND_SIZE);
 							nRet = this._hvcfCommand.GetImage(ref bmpHVCF);
-							// Darkening is applied once, to the freshly read bitmap, before it is
+							// Darkening is applied once, to a bitmap read in full, before it is
 							// stored. Rereading replaces the whole image rather than darkening
 							// again.
-							this.SetMaskImage(ref bmpHVCF);
+							if (nRet == Command.NORMAL)
+							{
+								this.SetMaskImage(ref bmpHVCF);
+							}
 							this._hvcfInfo.BmpHVCF = bmpHVCF;
 							iProgress.Report(localCount++);
 						}

@@ -48,6 +48,7 @@ namespace DeviceStandIn
         public byte Major = 1, Minor = 1, Micro = 1;
         public int Build = 15404;
         public bool Sleeping;                              // true: NACK (0x80) until a wake (0xE6)
+        public bool ShortImage;                            // true: GetImage sends half its reply, then closes
         public readonly List<byte> Received = new List<byte>(); // command bytes, in order (lock it to read while running)
         public readonly List<int> ListenPorts = new List<int>(); // filled by DeviceServer
 
@@ -208,8 +209,8 @@ namespace DeviceStandIn
                         return r;
                     case 0x82:
                         if (!HasFixed(p, 8)) return Error(out info);
-                        info = ImageWidth + "x" + ImageHeight;
-                        return ImageReply();
+                        info = ImageWidth + "x" + ImageHeight + (ShortImage ? " (cut short)" : "");
+                        return ShortImage ? ImageReply().Take(10 + ImageDataSize / 2).ToArray() : ImageReply();
                     case 0xAF: // software reset
                         if (!HasFixed(p, 8)) return Error(out info);
                         return Reply(6, 0);
@@ -336,6 +337,7 @@ namespace DeviceStandIn
                     Write(":" + port + " 0x" + head[1].ToString("X2") + " " + Name(head[1]) + " " + info + " -> " + reply[1].ToString("X2") + " (" + reply.Length + " bytes)");
                     s.Write(reply, 0, reply.Length);
                     if (head[1] == 0xE1 && reply[1] == 0) FollowNetwork(unit);
+                    if (head[1] == 0x82 && reply.Length < DeviceUnit.ImageReplySize) break; // short image: close
                 }
             }
             catch (Exception) { }
@@ -403,6 +405,7 @@ namespace DeviceStandIn
   --image FILE        picture for GetImage, scaled and made grey (default: generated pattern)
   --size WxH          picture size (default 720x720)
   --bodies X,Y;X,Y    bodies reported by GetBodyDetect (up to 35)
+  --short-image       GetImage sends half its reply, then closes the connection
   --no-search         do not listen on port 502 (the tool's network search probe)
   --quiet             no request log
 Listens on 127.0.0.1 only. Runs until killed.";
@@ -413,7 +416,7 @@ Listens on 127.0.0.1 only. Runs until killed.";
             Console.SetOut(stdout);
             string model = null, version = null, image = null, bodies = null;
             int w = 720, h = 720;
-            bool search = true, quiet = false;
+            bool search = true, quiet = false, shortImage = false;
             var ports = new List<int>();
             try
             {
@@ -428,6 +431,7 @@ Listens on 127.0.0.1 only. Runs until killed.";
                             var wh = args[++i].ToLowerInvariant().Split('x');
                             w = int.Parse(wh[0]); h = int.Parse(wh[1]); break;
                         case "--bodies": bodies = args[++i]; break;
+                        case "--short-image": shortImage = true; break;
                         case "--no-search": search = false; break;
                         case "--quiet": quiet = true; break;
                         case "-h": case "--help": Console.WriteLine(Usage); return 0;
@@ -439,6 +443,7 @@ Listens on 127.0.0.1 only. Runs until killed.";
                 foreach (var u in units)
                 {
                     if (model != null) u.Model = model;
+                    u.ShortImage = shortImage;
                     if (version != null) u.SetVersion(version);
                     if (image != null) u.LoadImage(image, w, h); else u.SetPattern(w, h);
                     if (!string.IsNullOrWhiteSpace(bodies))

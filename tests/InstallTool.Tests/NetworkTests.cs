@@ -90,6 +90,28 @@ namespace InstallTool.Tests
             }
         }
 
+        [Fact]
+        public void AFailedNetworkUpdateKeepsTheAddressSoTheUnitCanBeDisconnected()
+        {
+            var unit = new DeviceUnit(0);
+            using (var server = new DeviceServer(unit))
+            using (var w = ViewTests.Start(server, unit))
+            {
+                View view = w.Connect(0);
+                server.Dispose();
+                w.Ui(() => w.Get<TextBox>("PorttextBox").Text = MainWindow.FreePort().ToString());
+                w.Click("buttonUpdateNetwork_Click");
+                Close(w, w.Answer<WarningForm>(DialogResult.OK));
+                string text = string.Format(ErrorForm.txtErrorSetNetwork, "127.0.0.1(" + unit.Port + ")[Unit " + unit.Port + "]", Command.ERROR_NETWORK.ToString("X2") + "h");
+                MainWindow.WaitFor(() => w.Errors.Contains(text));
+                Assert.Equal(unit.Port, w.Ui(() => view.HvcfInfo.Connection.Port));
+
+                w.Tick(0, false);
+                Assert.Equal("Disconnect", w.Cell(0, 4));
+                Assert.Equal(string.Empty, w.Ui(() => view.HvcfInfo.Connection.IP));
+            }
+        }
+
         /// <summary>Puts a dotted address into the four boxes named prefix1textBox..prefix4textBox.</summary>
         internal static void Fill(MainWindow w, string prefix, string address)
         {

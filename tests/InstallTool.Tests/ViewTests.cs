@@ -76,6 +76,7 @@ namespace InstallTool.Tests
                 int images = Count(unit, 0x82);
                 w.CallOn(view, "btnImage_Click", null, System.EventArgs.Empty);
                 MainWindow.WaitFor(() => Count(unit, 0x82) == images + 1);
+                MainWindow.WaitFor(() => w.Ui(() => ((Control)MainWindow.Find(view, "btnImage")).Enabled));
 
                 var expansion = w.Ui(() => (CheckBox)MainWindow.Find(view, "chkExpansion"));
                 var single = w.Get<SplitContainer>("scSplit1");
@@ -97,6 +98,59 @@ namespace InstallTool.Tests
                 string text = string.Format(ErrorForm.txtErrorConnection, "127.0.0.1(" + port + ")[Unit " + port + "]");
                 MainWindow.WaitFor(() => System.Array.IndexOf(w.Errors, text) >= 0);
                 MainWindow.WaitFor(() => w.Cell(0, 4) == "Disconnect" && w.Cell(0, 0) == "False");
+            }
+        }
+
+        [Fact]
+        public void DisconnectStopsTheDetectionPollWithNoError()
+        {
+            var unit = new DeviceUnit(0);
+            using (var server = new DeviceServer(unit))
+            using (var w = Start(server, unit))
+            {
+                View view = w.Connect(0);
+                var detect = w.Ui(() => (CheckBox)MainWindow.Find(view, "chkDetect"));
+                w.Ui(() => detect.Checked = true);
+                MainWindow.WaitFor(() => Count(unit, 0x60) >= 2);
+                string[] before = w.Errors;
+                w.Tick(0, false);
+                Assert.False(w.Ui(() => detect.Checked));
+                System.Threading.Thread.Sleep(1500);
+                Assert.Equal(before, w.Errors);
+            }
+        }
+
+        [Fact]
+        public void ANewUnitGoesToAFreedViewOfTheSplitShown()
+        {
+            var units = new[] { new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0) };
+            using (var server = new DeviceServer(units))
+            using (var w = Start(server, units))
+            {
+                for (int i = 0; i < 5; i++) w.Connect(i, "view" + (i + 1));
+                w.Tick(0, false); // four left: the 4-way split holds view2 to view5
+                w.Tick(1, false); // view2's panel is free
+                Assert.Equal(FormMain.EnumPanelDivisionCount.Division4, w.Ui(() => w.Form.PanelDivisionCount));
+                View view = w.Connect(0, "view2");
+                Assert.True(w.Ui(() => view.Visible));
+            }
+        }
+
+        [Fact]
+        public void AnImageCutShortShowsTheImageErrorAndTheUnitCanBeDisconnected()
+        {
+            var unit = new DeviceUnit(0);
+            using (var server = new DeviceServer(unit))
+            using (var w = Start(server, unit))
+            {
+                View view = w.Connect(0);
+                unit.ShortImage = true;
+                w.CallOn(view, "btnImage_Click", null, System.EventArgs.Empty);
+                string text = string.Format(ErrorForm.txtErrorGetImage, "127.0.0.1(" + unit.Port + ")[Unit " + unit.Port + "]", Command.ERROR_IMAGE.ToString("X2") + "h");
+                MainWindow.WaitFor(() => System.Array.IndexOf(w.Errors, text) >= 0);
+                w.Tick(0, false);
+                Assert.Equal("Disconnect", w.Cell(0, 4));
+                Assert.Equal(string.Empty, w.Ui(() => view.HvcfInfo.Connection.IP));
             }
         }
 
