@@ -391,9 +391,9 @@ namespace InstallTool
         private View GetDisConnecedView()
         {
             View returnValue = null;
-            // A free view in a panel of the split shown comes first, so a new unit is not put
+            // A free view in its panel of the split shown comes first, so a new unit is not put
             // in a view that the current layout hides.
-            foreach (View getUse in _viewList.OrderBy(v => !v.Visible))
+            foreach (View getUse in _viewList.OrderBy(v => !(v.Visible && v.Parent == v.HvcfInfo.OyaSplitterPanel)))
             {
                 // A view whose IP is empty is treated as free, not linked to any unit.
                 if (getUse.HvcfInfo.Connection.IP.Equals(string.Empty))
