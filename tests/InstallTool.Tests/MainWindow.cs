@@ -22,6 +22,9 @@ namespace InstallTool.Tests
 
         public static string SavedList => Path.Combine(Application.StartupPath, "HVC-F_Install.config");
 
+        /// <summary>How the program names a unit of the saved list made for port, as in its messages.</summary>
+        public static string FullName(int port) => "127.0.0.1(" + port + ")[Unit " + port + "]";
+
         /// <summary>Opens the window; with ports, the saved list holds a unit on 127.0.0.1 at each.</summary>
         public MainWindow(bool keepSaved = false, params int[] ports)
         {

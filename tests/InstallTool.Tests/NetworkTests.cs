@@ -102,7 +102,7 @@ namespace InstallTool.Tests
                 w.Ui(() => w.Get<TextBox>("PorttextBox").Text = MainWindow.FreePort().ToString());
                 w.Click("buttonUpdateNetwork_Click");
                 Close(w, w.Answer<WarningForm>(DialogResult.OK));
-                string text = string.Format(ErrorForm.txtErrorSetNetwork, "127.0.0.1(" + unit.Port + ")[Unit " + unit.Port + "]", Command.ERROR_NETWORK.ToString("X2") + "h");
+                string text = string.Format(ErrorForm.txtErrorSetNetwork, MainWindow.FullName(unit.Port), Command.ERROR_NETWORK.ToString("X2") + "h");
                 MainWindow.WaitFor(() => w.Errors.Contains(text));
                 Assert.Equal(unit.Port, w.Ui(() => view.HvcfInfo.Connection.Port));
 

@@ -95,7 +95,7 @@ namespace InstallTool.Tests
             using (var w = new MainWindow(false, port))
             {
                 w.Tick(0, true);
-                string text = string.Format(ErrorForm.txtErrorConnection, "127.0.0.1(" + port + ")[Unit " + port + "]");
+                string text = string.Format(ErrorForm.txtErrorConnection, MainWindow.FullName(port));
                 MainWindow.WaitFor(() => System.Array.IndexOf(w.Errors, text) >= 0);
                 MainWindow.WaitFor(() => w.Cell(0, 4) == "Disconnect" && w.Cell(0, 0) == "False");
             }
@@ -146,7 +146,7 @@ namespace InstallTool.Tests
                 View view = w.Connect(0);
                 unit.ShortImage = true;
                 w.CallOn(view, "btnImage_Click", null, System.EventArgs.Empty);
-                string text = string.Format(ErrorForm.txtErrorGetImage, "127.0.0.1(" + unit.Port + ")[Unit " + unit.Port + "]", Command.ERROR_IMAGE.ToString("X2") + "h");
+                string text = string.Format(ErrorForm.txtErrorGetImage, MainWindow.FullName(unit.Port), Command.ERROR_IMAGE.ToString("X2") + "h");
                 MainWindow.WaitFor(() => System.Array.IndexOf(w.Errors, text) >= 0);
                 w.Tick(0, false);
                 Assert.Equal("Disconnect", w.Cell(0, 4));
