@@ -209,7 +209,9 @@ namespace InstallTool
             Point formPoint = scSplitBase.Panel2.PointToClient(
                         new Point(Cursor.Position.X - _clickedPoint.X, Cursor.Position.Y - _clickedPoint.Y));
 
-            foreach (View view in _viewList)
+            // Only views shown in their own panel count: a view that a layout left out, in a hidden
+            // split or in no panel, still reports a place on the screen.
+            foreach (View view in _viewList.Where(v => v.Visible && v.Parent == v.HvcfInfo.OyaSplitterPanel))
             {
                 // The view's Location is converted with the view's own PointToScreen and compared
                 // against the screen cursor, so the view under the cursor wins; the first match in
@@ -258,6 +260,7 @@ namespace InstallTool
                 scSplit9.Hide();
 
                 bool isConneted = false;
+                scSplit1.Panel1.Controls.Clear();
 
                 foreach (View view in _viewList)
                 {
@@ -298,10 +301,17 @@ namespace InstallTool
                 scSplit9.Hide();
 
                 int panelCount = 0;
-
-                foreach (View view in _viewList)
+                SplitterPanel[] panels = { scSplit4Left.Panel1, scSplit4Right.Panel1, scSplit4Left.Panel2, scSplit4Right.Panel2 };
+                foreach (SplitterPanel panel in panels)
                 {
-                    if (!view.HvcfInfo.Connection.IP.Equals(string.Empty)) 
+                    panel.Controls.Clear();
+                }
+
+                // Connected views fill the panels first, in _viewList order; free views fill the
+                // panels left, so each of the four panels holds one view.
+                foreach (View view in _viewList.OrderBy(v => v.HvcfInfo.Connection.IP.Equals(string.Empty)))
+                {
+                    if (panelCount < panels.Length)
                     {
                         panelCount++;
 
@@ -329,23 +339,6 @@ namespace InstallTool
                                 break;
                         }
                     }
-                }
-                // Connected views fill slots in _viewList order; with only 2 or 3 connected, view3
-                // and view4 fill the empty slots so all four panels hold a view.
-                if (panelCount == 3)
-                {
-                    scSplit4Right.Panel2.Controls.Add(view4);
-                    view4.HvcfInfo.OyaSplitterPanel = scSplit4Right.Panel2;
-                    view4.Dock = System.Windows.Forms.DockStyle.Fill;
-                }
-                else if (panelCount == 2)
-                {
-                    scSplit4Left.Panel2.Controls.Add(view3);
-                    scSplit4Right.Panel2.Controls.Add(view4);
-                    view3.HvcfInfo.OyaSplitterPanel = scSplit4Left.Panel2;
-                    view4.HvcfInfo.OyaSplitterPanel = scSplit4Right.Panel2;
-                    view3.Dock = System.Windows.Forms.DockStyle.Fill;
-                    view4.Dock = System.Windows.Forms.DockStyle.Fill;
                 }
 
                 int fWidth = scSplit4.Width;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DeviceStandIn;
@@ -137,6 +138,29 @@ namespace InstallTool.Tests
         }
 
         [Fact]
+        public void AfterTheSplitChangesEveryConnectedUnitIsAloneInAPanelShown()
+        {
+            var units = new[] { new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0), new DeviceUnit(0) };
+            using (var server = new DeviceServer(units))
+            using (var w = Start(server, units))
+            {
+                for (int i = 0; i < 5; i++) w.Connect(i, "view" + (i + 1));
+                for (int i = 0; i < 4; i++) w.Tick(i, false); // 9-way, 4-way, then the single panel with view5
+                w.Connect(5, "view1"); // 4-way again
+                w.Connect(6, "view2");
+                var views = w.Get<System.Collections.Generic.List<View>>("_viewList");
+                Drop(w, views[0], views[3]); // view4, left out of the split, is no place to drop on
+                Control panel5 = w.Ui(() => views[4].Parent);
+                Drop(w, views[0], views[4]);
+                Assert.Same(panel5, w.Ui(() => views[0].Parent));
+                foreach (View view in views.Where(v => w.Ui(() => v.HvcfInfo.Connection.IP) != string.Empty))
+                {
+                    Assert.True(w.Ui(() => view.Visible && view.Parent.Controls.Count == 1), view.Name);
+                }
+            }
+        }
+
+        [Fact]
         public void AnImageCutShortShowsTheImageErrorAndTheUnitCanBeDisconnected()
         {
             var unit = new DeviceUnit(0);
@@ -152,6 +176,14 @@ namespace InstallTool.Tests
                 Assert.Equal("Disconnect", w.Cell(0, 4));
                 Assert.Equal(string.Empty, w.Ui(() => view.HvcfInfo.Connection.IP));
             }
+        }
+
+        /// <summary>Drags a view with the mouse and lets it go where target says it is.</summary>
+        private static void Drop(MainWindow w, View dragged, View target)
+        {
+            w.Ui(() => Cursor.Position = target.PointToScreen(new Point(target.Location.X + 10, target.Location.Y + 10)));
+            w.Call("View_MouseDown", dragged, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            w.Call("View_MouseUp", dragged, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
         }
 
         private static int Count(DeviceUnit unit, byte command)
