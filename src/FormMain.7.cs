@@ -309,36 +309,11 @@ namespace InstallTool
 
                 // Connected views fill the panels first, in _viewList order; free views fill the
                 // panels left, so each of the four panels holds one view.
-                foreach (View view in _viewList.OrderBy(v => v.HvcfInfo.Connection.IP.Equals(string.Empty)))
+                foreach (View view in _viewList.OrderBy(v => v.HvcfInfo.Connection.IP.Equals(string.Empty)).Take(panels.Length))
                 {
-                    if (panelCount < panels.Length)
-                    {
-                        panelCount++;
-
-                        switch (panelCount)
-                        {
-                            case 1:
-                                scSplit4Left.Panel1.Controls.Add(view);
-                                view.HvcfInfo.OyaSplitterPanel = scSplit4Left.Panel1;
-                                view.Dock = System.Windows.Forms.DockStyle.Fill;
-                                break;
-                            case 2:
-                                scSplit4Right.Panel1.Controls.Add(view);
-                                view.HvcfInfo.OyaSplitterPanel = scSplit4Right.Panel1;
-                                view.Dock = System.Windows.Forms.DockStyle.Fill;
-                                break;
-                            case 3:
-                                scSplit4Left.Panel2.Controls.Add(view);
-                                view.HvcfInfo.OyaSplitterPanel = scSplit4Left.Panel2;
-                                view.Dock = System.Windows.Forms.DockStyle.Fill;
-                                break;
-                            case 4:
-                                scSplit4Right.Panel2.Controls.Add(view);
-                                view.HvcfInfo.OyaSplitterPanel = scSplit4Right.Panel2;
-                                view.Dock = System.Windows.Forms.DockStyle.Fill;
-                                break;
-                        }
-                    }
+                    panels[panelCount].Controls.Add(view);
+                    view.HvcfInfo.OyaSplitterPanel = panels[panelCount++];
+                    view.Dock = System.Windows.Forms.DockStyle.Fill;
                 }
 
                 int fWidth = scSplit4.Width;
