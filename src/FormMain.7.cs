@@ -142,10 +142,12 @@ namespace InstallTool
             try
             {
                 // The drag state is reset before the edit-mode check, so a drag never stays active
-                // even when the swap is skipped.
+                // even when the swap is skipped, and a later release without a new drag swaps nothing.
                 picDragDropImage.Visible = false;
 
                 _isMouseDown = false;
+                View view = _dragView;
+                _dragView = null;
 
                 Cursor.Current = Cursors.Default;
 
@@ -153,8 +155,6 @@ namespace InstallTool
                 {
                     return;
                 }
-
-                View view = _dragView;
 
                 View mouseEnterView = GetMouseEnterView();
 

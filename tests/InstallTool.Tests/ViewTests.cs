@@ -153,6 +153,8 @@ namespace InstallTool.Tests
                 Control panel5 = w.Ui(() => views[4].Parent);
                 Drop(w, views[0], views[4]);
                 Assert.Same(panel5, w.Ui(() => views[0].Parent));
+                Drop(w, views[1], views[4], MouseButtons.Right); // a right click after a drag swaps nothing
+                Assert.Same(panel5, w.Ui(() => views[0].Parent));
                 foreach (View view in views.Where(v => w.Ui(() => v.HvcfInfo.Connection.IP) != string.Empty))
                 {
                     Assert.True(w.Ui(() => view.Visible && view.Parent.Controls.Count == 1), view.Name);
@@ -179,11 +181,11 @@ namespace InstallTool.Tests
         }
 
         /// <summary>Drags a view with the mouse and lets it go where target says it is.</summary>
-        private static void Drop(MainWindow w, View dragged, View target)
+        private static void Drop(MainWindow w, View dragged, View target, MouseButtons button = MouseButtons.Left)
         {
             w.Ui(() => Cursor.Position = target.PointToScreen(new Point(target.Location.X + 10, target.Location.Y + 10)));
-            w.Call("View_MouseDown", dragged, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            w.Call("View_MouseUp", dragged, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            w.Call("View_MouseDown", dragged, new MouseEventArgs(button, 1, 0, 0, 0));
+            w.Call("View_MouseUp", dragged, new MouseEventArgs(button, 1, 0, 0, 0));
         }
 
         private static int Count(DeviceUnit unit, byte command)
