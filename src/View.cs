@@ -514,22 +514,26 @@ namespace InstallTool
 
 						// byte.Parse throws for parts over 255. The exception ends up as
 						// ERROR_NETWORK.
-						this._hvcfInfo.Connection.Gateway[0] = byte.Parse(gateWay.nIP0.ToString());
-						this._hvcfInfo.Connection.Gateway[1] = byte.Parse(gateWay.nIP1.ToString());
-						this._hvcfInfo.Connection.Gateway[2] = byte.Parse(gateWay.nIP2.ToString());
-						this._hvcfInfo.Connection.Gateway[3] = byte.Parse(gateWay.nIP3.ToString());
-						this._hvcfInfo.Connection.SubnetMask[0] = byte.Parse(subNetmask.nIP0.ToString());
-						this._hvcfInfo.Connection.SubnetMask[1] = byte.Parse(subNetmask.nIP1.ToString());
-						this._hvcfInfo.Connection.SubnetMask[2] = byte.Parse(subNetmask.nIP2.ToString());
-						this._hvcfInfo.Connection.SubnetMask[3] = byte.Parse(subNetmask.nIP3.ToString());
+						byte[] newGateway = new byte[4];
+						byte[] newSubnetMask = new byte[4];
+						newGateway[0] = byte.Parse(gateWay.nIP0.ToString());
+						newGateway[1] = byte.Parse(gateWay.nIP1.ToString());
+						newGateway[2] = byte.Parse(gateWay.nIP2.ToString());
+						newGateway[3] = byte.Parse(gateWay.nIP3.ToString());
+						newSubnetMask[0] = byte.Parse(subNetmask.nIP0.ToString());
+						newSubnetMask[1] = byte.Parse(subNetmask.nIP1.ToString());
+						newSubnetMask[2] = byte.Parse(subNetmask.nIP2.ToString());
+						newSubnetMask[3] = byte.Parse(subNetmask.nIP3.ToString());
 
-						nRet = this._hvcfCommand.UpdateNetwork(inPort, inIP, this._hvcfInfo.Connection.Gateway, this._hvcfInfo.Connection.SubnetMask);
-						// The new address is stored once the device has accepted it, so on failure
-						// the view keeps the address it is connected at.
+						nRet = this._hvcfCommand.UpdateNetwork(inPort, inIP, newGateway, newSubnetMask);
+						// The new settings are stored once the device has accepted them, so on
+						// failure the view keeps the ones it is connected with.
 						if (nRet == Command.NORMAL)
 						{
 							this._hvcfInfo.Connection.IP = inIP;
 							this._hvcfInfo.Connection.Port = inPort;
+							this._hvcfInfo.Connection.Gateway = newGateway;
+							this._hvcfInfo.Connection.SubnetMask = newSubnetMask;
 						}
 						iProgress.Report(localCount++);
 

@@ -100,11 +100,13 @@ namespace InstallTool.Tests
                 View view = w.Connect(0);
                 server.Dispose();
                 w.Ui(() => w.Get<TextBox>("PorttextBox").Text = MainWindow.FreePort().ToString());
+                Fill(w, "Gateway", "127.0.0.2");
                 w.Click("buttonUpdateNetwork_Click");
                 Close(w, w.Answer<WarningForm>(DialogResult.OK));
                 string text = string.Format(ErrorForm.txtErrorSetNetwork, MainWindow.FullName(unit.Port), Command.ERROR_NETWORK.ToString("X2") + "h");
                 MainWindow.WaitFor(() => w.Errors.Contains(text));
                 Assert.Equal(unit.Port, w.Ui(() => view.HvcfInfo.Connection.Port));
+                Assert.Equal(unit.Gateway, w.Ui(() => view.HvcfInfo.Connection.Gateway));
 
                 w.Tick(0, false);
                 Assert.Equal("Disconnect", w.Cell(0, 4));
