@@ -96,14 +96,14 @@ namespace InstallTool
                 int heightIndex = 0;
                 string heightLeft = string.Empty;
                 string heightRight = string.Empty;
-                if (myView != null)
+                if (myView != null && blnCheck && !myView.HvcfInfo.IsEditCustom)
                 {
                     GetCustomHeightIndex((decimal)myView.HvcfInfo.InstallationHeight,
                                     ref heightIndex, ref heightLeft, ref heightRight);
 
                     // The work buffer is reloaded from the stored block for the current
-                    // installation height each time the check box changes. Any edits made there
-                    // that were not sent are discarded.
+                    // installation height when editing starts. Unchecking, and the check put back
+                    // by Cancel, keep it, so edits not yet sent survive until OK drops them.
                     for (int i = 0; i < 200; i++)
                     {
                         _workCustomSetting[i] = myView.HvcfInfo.Custom[heightIndex][i];

@@ -28,6 +28,10 @@ namespace InstallTool.Tests
                 Edit(w, "txtHumanSizeMin", "5");
                 w.Ui(() => w.Get<ComboBox>("cmbHumanIndex").SelectedIndex = 0);
                 Edit(w, "txtHumanThreshold", "5000");
+                var edit = w.Get<CheckBox>("chkEditCustom"); // leaving edit and cancelling keeps slot 1's edits
+                w.Form.BeginInvoke((Action)(() => edit.Checked = false));
+                NetworkTests.Close(w, w.Answer<WarningForm>(DialogResult.Cancel));
+                Assert.True(w.Ui(() => edit.Checked));
 
                 w.Update("buttonUpdateCustom_Click", WarningForm.txtWarningUpdateCustom);
 
