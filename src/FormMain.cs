@@ -223,7 +223,7 @@ namespace InstallTool
             var seri = new XmlSerializer(typeof(SettingData));
             // The stream is disposed before validation starts, so the file is not held open while
             // the form is updated; a malformed file makes Deserialize throw out of this method.
-            using (var sr = new FileStream(filename, FileMode.Open))
+            using (var sr = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 loadData = (SettingData)seri.Deserialize(sr);
             }
@@ -523,7 +523,7 @@ namespace InstallTool
             }
 
             var seri = new XmlSerializer(typeof(Parameter));
-            using (var sr = new FileStream(filename, FileMode.Open))
+            using (var sr = new FileStream(filename, FileMode.Open, FileAccess.Read))
             {
                 param = (Parameter)seri.Deserialize(sr);
             }

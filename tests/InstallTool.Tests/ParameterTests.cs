@@ -135,7 +135,10 @@ namespace InstallTool.Tests
                 });
                 Assert.Equal(new object[] { 3000m, false, false, true, "192", "" }, form());
 
-                w.Call("LoadParam", new SettingData(), file);
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read)) // open elsewhere for reading only
+                {
+                    w.Call("LoadParam", new SettingData(), file);
+                }
                 var saved = new object[] { 2700m, true, true, false, "127", "(1,2)-(3,4)" };
                 Assert.Equal(saved, form());
 
