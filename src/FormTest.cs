@@ -234,7 +234,7 @@ namespace InstallTool
                         else if (tmpRecieve.CompareTo("FE-62-00-01-00-00-00-00-00-00-00-00") >= 0 && tmpRecieve.CompareTo("FE-62-00-01-FF-00-00-00-00-00-00-00") <= 0)
                         {
                             // アクション取得Req
-                            tmp = "FE00000000008FFFFFFFFFFFFFFFF";
+                            tmp = "FE0000000008FFFFFFFFFFFFFFFF";
                         }
                         else if (tmpRecieve.Equals("FE-E4-00-00-00-00-00-00-00-00-00-00"))
                         {
@@ -294,9 +294,10 @@ namespace InstallTool
                     client.Close();
                     client = null;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    
+                    client.Close();
+                    FormMain.ErrorLogger.WriteErrorLog(ex);
                 }
             }
 

@@ -139,10 +139,16 @@ namespace InstallTool.Tests
                     Assert.Equal(new[] { 0, 1, 2, 3, 5, 0 }, counts);
                 }
 
-                // The tool's GetImage waits for a full-size image; the screen's short image reply is read plainly.
+                // The tool's GetImage waits for a full-size image, and its mask read takes any reply
+                // length: the screen's replies to both are read plainly.
                 using (var client = new TcpClient("127.0.0.1", port))
                 {
                     var stream = client.GetStream();
+                    stream.Write(new byte[] { 0xFE, 0x62, 0x00, 0x01, 0x00 }, 0, 5);
+                    var area = new byte[14];
+                    stream.ReadTimeout = 5000;
+                    Assert.Equal(14, stream.Read(area, 0, 14));
+                    Assert.Equal(new byte[] { 0xFE, 0, 0, 0, 0, 8, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, area);
                     stream.Write(new byte[] { 0xFE, 0x82, 0x00, 0x08, 0x3F, 0x3D, 0x42, 0x3F, 0x3E, 0x38, 0x46, 0x33 }, 0, 12);
                     var head = new byte[6];
                     stream.ReadTimeout = 5000;
