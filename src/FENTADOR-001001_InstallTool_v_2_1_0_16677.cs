@@ -257,11 +257,9 @@ namespace InstallTool
             if (_tcpClient != null)
             {
                 // TcpClient.Close also closes the stream it handed out, so the stream Close below
-                // it may act on a stream that is already closed.
-                if (_tcpClient.Connected)
-                {
-                    _tcpClient.Close();
-                }
+                // it may act on a stream that is already closed. A client that never connected, or
+                // whose peer dropped, is closed too, so its socket is released.
+                _tcpClient.Close();
 
                 _tcpClient = null;
             }

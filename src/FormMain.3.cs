@@ -286,6 +286,10 @@ namespace InstallTool
                                 }
                             }
                         }
+                        else
+                        {
+                            module.Close();
+                        }
                         // Progress is reported once per address, including ones that gave no
                         // answer, so the bar reaches nEnd - nStart + 1.
                         p.Report(nProgressCount++);
