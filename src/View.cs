@@ -2311,9 +2311,11 @@ namespace InstallTool
 			this._hvcfSocket = new Socket();
 			nRet = this._hvcfSocket.Connect(this._hvcfInfo.Connection.IP, this._hvcfInfo.Connection.Port, FormMain.SocketConnectInitialTimeout);
 
-			// On failure the socket is not closed and the progress text is not cleared here.
+			// On failure the socket is closed and the progress text cleared as well.
 			if (nRet != 0)
 			{
+				this._hvcfSocket.Close();
+				displayDialogInThread("", false);
 				return nRet;
 			}
 
