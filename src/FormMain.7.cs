@@ -45,7 +45,9 @@ namespace InstallTool
 
                 view.DrawToBitmap(bmp, new Rectangle(0, 0, view.Width, view.Height));
 
+                Image previous = picDragDropImage.Image;
                 picDragDropImage.Image = bmp;
+                previous?.Dispose();
 
                 picDragDropImage.Width = view.Width;
                 picDragDropImage.Height = view.Height;

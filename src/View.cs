@@ -1668,18 +1668,21 @@ namespace InstallTool
 				//ブラシを片付ける
 				frameSolidBrush.Dispose();
 				frameSelectedSolidBrush.Dispose();
+				framePen.Dispose();
+				frameSelectedPen.Dispose();
 
 				// 検知表示
 				int size = 10;
 				SolidBrush bodyDetectSolidBrush = new SolidBrush(Color.FromArgb(255, 0, 255, 0));
-				// Each detected body is a 10-pixel dot centred on its scaled point. Body must hold
-				// at least NumBody entries; the detect loop sets both to 0/null together when it
-				// stops.
-				for (int i = 0; i < this._hvcfInfo.BodyDetect.NumBody; i++)
+				// Each detected body is a 10-pixel dot centred on its scaled point. The detect poll
+				// sets NumBody and Body one after the other on its own thread, so the points are
+				// drawn from one copy of the array, which holds all of one poll's bodies.
+				stPoint[] body = this._hvcfInfo.BodyDetect.Body;
+				for (int i = 0; body != null && i < body.Length; i++)
 				{
 					g.FillEllipse(bodyDetectSolidBrush,
-						(int)((double)this._hvcfInfo.BodyDetect.Body[i].nX * dScale + 0.5 + iLeft - size / 2),
-						(int)((double)this._hvcfInfo.BodyDetect.Body[i].nY * dScale + 0.5 + iTop - size / 2),
+						(int)((double)body[i].nX * dScale + 0.5 + iLeft - size / 2),
+						(int)((double)body[i].nY * dScale + 0.5 + iTop - size / 2),
 						size, size);
 				}
 				bodyDetectSolidBrush.Dispose();
