@@ -1482,14 +1482,13 @@ namespace InstallTool
 							if (maskArea.nLeft < 0)
 							{
 								// A move past an edge shifts the mask back inside, keeping its
-								// size. The +1 pushes it one extra unit, so the width grows by one
-								// when clamped on the left or top.
-								maskArea.nRight += 0 - maskArea.nLeft + 1;
+								// size, as on the right and bottom.
+								maskArea.nRight += 0 - maskArea.nLeft;
 								maskArea.nLeft = 0;
 							}
 							if (maskArea.nTop < 0)
 							{
-								maskArea.nBottom += 0 - maskArea.nTop + 1;
+								maskArea.nBottom += 0 - maskArea.nTop;
 								maskArea.nTop = 0;
 							}
 							if (maskArea.nRight >= FormMain.IMAGE_DISP_WIDTH)
