@@ -30,14 +30,14 @@ namespace InstallTool
                 // HOST IPアドレスとサブネットマスクのチェック
                 try
                 {
-                    // Parsed separately from hostIP below so that a format error here is reported
-                    // as an address error rather than a generic one.
+                    // Parsed separately from hostIP below so that a format error, or a part outside
+                    // 0 to 255, is reported here as an address error before the view is changed.
                     stIP iHost = new stIP();
                     stIP iSubnet = new stIP();
-                    iHost.nIP0 = int.Parse(HOST1textBox.Text);
-                    iHost.nIP1 = int.Parse(HOST2textBox.Text);
-                    iHost.nIP2 = int.Parse(HOST3textBox.Text);
-                    iHost.nIP3 = int.Parse(HOST4textBox.Text);
+                    iHost.nIP0 = byte.Parse(HOST1textBox.Text);
+                    iHost.nIP1 = byte.Parse(HOST2textBox.Text);
+                    iHost.nIP2 = byte.Parse(HOST3textBox.Text);
+                    iHost.nIP3 = byte.Parse(HOST4textBox.Text);
                     iSubnet.nIP0 = int.Parse(SubNetMask1textBox.Text);
                     iSubnet.nIP1 = int.Parse(SubNetMask2textBox.Text);
                     iSubnet.nIP2 = int.Parse(SubNetMask3textBox.Text);

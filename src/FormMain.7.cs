@@ -609,12 +609,12 @@ namespace InstallTool
             if (view == null)
             {
                 chkEditParameter.BackgroundImage = GetResourceEditChecked(false, chkEditParameter.Checked);
-                chkEditCustom.BackgroundImage = GetResourceEditChecked(false, chkEditParameter.Checked);
+                chkEditCustom.BackgroundImage = GetResourceEditCustomChecked(false, chkEditCustom.Checked, false);
                 return;
             }
 
             chkEditParameter.BackgroundImage = GetResourceEditChecked(true, chkEditParameter.Checked);
-            chkEditCustom.BackgroundImage = GetResourceEditChecked(true, chkEditParameter.Checked);
+            chkEditCustom.BackgroundImage = GetResourceEditCustomChecked(true, chkEditCustom.Checked, view.HvcfInfo.ActionMode == 4);
             view.BackColor = BackColorSelectedView;
             view.RefreshImage();
         }

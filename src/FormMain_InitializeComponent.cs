@@ -1158,7 +1158,7 @@ namespace InstallTool
             this.ttRetry.SetToolTip(this.HOST4textBox, resources.GetString("HOST4textBox.ToolTip"));
             this.ttHold.SetToolTip(this.HOST4textBox, resources.GetString("HOST4textBox.ToolTip1"));
             this.ttCalibration.SetToolTip(this.HOST4textBox, resources.GetString("HOST4textBox.ToolTip2"));
-            this.HOST4textBox.TextChanged += new System.EventHandler(this.chkPIR2_CheckedChanged);
+            this.HOST4textBox.TextChanged += new System.EventHandler(this.HOST4textBox_TextChanged);
             this.HOST4textBox.Leave += new System.EventHandler(this.HOST4textBox_Leave);
             // 
             // HOST2textBox
