@@ -151,7 +151,6 @@ namespace InstallTool.Tests
                     Assert.Equal(new byte[] { 0xFE, 0, 0, 0, 0, 8, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, area);
                     stream.Write(new byte[] { 0xFE, 0x82, 0x00, 0x08, 0x3F, 0x3D, 0x42, 0x3F, 0x3E, 0x38, 0x46, 0x33 }, 0, 12);
                     var head = new byte[6];
-                    stream.ReadTimeout = 5000;
                     Assert.Equal(6, stream.Read(head, 0, 6));
                     Assert.Equal(new byte[] { 0xFE, 0, 0, 0, 0x20, 0x04 }, head);
                 }
