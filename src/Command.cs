@@ -135,21 +135,21 @@ namespace InstallTool {
         /// <param name="length">データ長</param>
         /// <returns>32ビット符号付き整数</returns>
         private int GetByteToInt(byte[] data, int start, int length) {
-            byte[] b = new byte[4];
+            byte[] bytes = new byte[4];
 
             switch (length) {
             case 1:
-                b = new byte[]{data[start], 0x00, 0x00, 0x00};
+                bytes = new byte[]{data[start], 0x00, 0x00, 0x00};
                 break;
             case 2:
-                b = new byte[]{ data[start + 1], data[start], 0x00, 0x00};
+                bytes = new byte[]{ data[start + 1], data[start], 0x00, 0x00};
                 break;
             case 4:
-                b = new byte[] { data[start + 3], data[start + 2], data[start + 1], data[start] };
+                bytes = new byte[] { data[start + 3], data[start + 2], data[start + 1], data[start] };
                 break;
             }
 
-            return BitConverter.ToInt32(b, 0);
+            return BitConverter.ToInt32(bytes, 0);
         }
 
         /// <summary>

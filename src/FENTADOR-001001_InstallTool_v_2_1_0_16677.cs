@@ -14,11 +14,9 @@ namespace InstallTool
 
     public class Logger
     {
-        // Fields
         private string _fileFullPath;
         private SemaphoreSlim _semaphoreSlim;
 
-        // Methods
         public Logger()
         {
             _fileFullPath = string.Empty;
@@ -130,13 +128,11 @@ namespace InstallTool
 
     public class Socket : IDisposable
     {
-        // Fields
         private bool _isDisposed;
         private IAsyncResult _iAsyncResult;
         protected TcpClient _tcpClient;
         protected NetworkStream _networkStream;
 
-        // Methods
         public Socket()
         {
             _isDisposed = false;
@@ -305,11 +301,9 @@ namespace InstallTool
 
     internal static class Program
     {
-        // Fields
         public static string DevLan = "";
         public static string DevStr = "";
         public static string Language = "ja";
-        // Methods
         [STAThread]
         private static void Main()
         {
@@ -355,7 +349,6 @@ namespace InstallTool
     /// </summary>
     public class stMask
     {
-        // Fields
         public int nLeft = -1;
         public int nTop = -1;
         public int nRight = -1;
@@ -365,14 +358,12 @@ namespace InstallTool
 
     public struct stPoint
     {
-        // Fields
         public int nX;
         public int nY;
     }
 
     public struct stIP
     {
-        // Fields
         public int nIP0;
         public int nIP1;
         public int nIP2;
@@ -386,7 +377,6 @@ namespace InstallTool
 
     public class SettingData
     {
-        // Fields
         public List<HvcF> MachineList = new List<HvcF>();
         public Parameter Parameter = new Parameter();
        

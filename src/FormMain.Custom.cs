@@ -98,7 +98,7 @@ namespace InstallTool
                 string heightRight = string.Empty;
                 if (myView != null && blnCheck && !myView.HvcfInfo.IsEditCustom)
                 {
-                    GetCustomHeightIndex((decimal)myView.HvcfInfo.InstallationHeight,
+                    GetCustomHeightIndex(myView.HvcfInfo.InstallationHeight,
                                     ref heightIndex, ref heightLeft, ref heightRight);
 
                     // The work buffer is reloaded from the stored block for the current
@@ -165,7 +165,7 @@ namespace InstallTool
                     }
                 }
 
-                chk.BackgroundImage = (Image)GetResourceEditChecked(blnConnectSessision, blnCheck);
+                chk.BackgroundImage = GetResourceEditChecked(blnConnectSessision, blnCheck);
                 SetEnabledCustom();
 
                 if (myView == null)
@@ -316,11 +316,11 @@ namespace InstallTool
                 myView.ChkDetect = false;
 
                 int index = 0;
-                string height = string.Empty, height2 = string.Empty;
+                string heightText = string.Empty, heightTooltip = string.Empty;
 
 
-                GetCustomHeightIndex((decimal)myView.HvcfInfo.InstallationHeight,
-                        ref index, ref height, ref height2);
+                GetCustomHeightIndex(myView.HvcfInfo.InstallationHeight,
+                        ref index, ref heightText, ref heightTooltip);
 
                 
 
@@ -804,7 +804,7 @@ namespace InstallTool
             this.txtHold.Text = CheckCustomParameter(this.txtHold.Text, 0, 3000);
             // For devices where CheckVer1_1_1_15404_Over on grid column 7 is positive, Retry is
             // forced to equal Hold after Hold is clamped.
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtRetry.Text = this.txtHold.Text;
 			}
         }
@@ -822,7 +822,7 @@ namespace InstallTool
         {
             // The allowed range depends on the version check of the selected row: 0-25500 when
             // positive, otherwise 10-200.
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtBaseThreshold.Text = CheckCustomParameter(this.txtBaseThreshold.Text, 0, 25500);
 			} else {
 	            this.txtBaseThreshold.Text = CheckCustomParameter(this.txtBaseThreshold.Text, 10, 200);
@@ -964,7 +964,7 @@ namespace InstallTool
         {
             // When the version check is positive, narrower limits apply to the contraction and
             // expansion fields. Otherwise they use 0-8192.
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtMotionContractionPixcel0.Text = CheckCustomParameter(this.txtMotionContractionPixcel0.Text, 0, 400);
 			} else {
 	            this.txtMotionContractionPixcel0.Text = CheckCustomParameter(this.txtMotionContractionPixcel0.Text, 0, 8192);
@@ -975,7 +975,7 @@ namespace InstallTool
         #region txtMotionContractionPixcel1_Leave
         private void txtMotionContractionPixcel1_Leave(object sender, EventArgs e)
         {
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            // When the version check is positive, Contraction1 is capped at Contraction2's
 	            // value and Contraction2 is floored at Contraction1's value. This keeps
 	            // Contraction1 <= Contraction2 whichever box is left last. For example, with
@@ -990,7 +990,7 @@ namespace InstallTool
         #region txtMotionContractionPixcel2_Leave
         private void txtMotionContractionPixcel2_Leave(object sender, EventArgs e)
         {
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtMotionContractionPixcel2.Text = CheckCustomParameter(this.txtMotionContractionPixcel2.Text, int.Parse(this.txtMotionContractionPixcel1.Text), 400);
 			} else {
 	            this.txtMotionContractionPixcel2.Text = CheckCustomParameter(this.txtMotionContractionPixcel2.Text, 0, 8192);
@@ -1001,7 +1001,7 @@ namespace InstallTool
         #region txtMotionExpansionPixcel0_Leave
         private void txtMotionExpansionPixcel0_Leave(object sender, EventArgs e)
         {
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtMotionExpansionPixcel0.Text = CheckCustomParameter(this.txtMotionExpansionPixcel0.Text, 0, 1000);
 			} else {
 	            this.txtMotionExpansionPixcel0.Text = CheckCustomParameter(this.txtMotionExpansionPixcel0.Text, 0, 8192);
@@ -1012,7 +1012,7 @@ namespace InstallTool
         #region txtMotionExpansionPixcel1_Leave
         private void txtMotionExpansionPixcel1_Leave(object sender, EventArgs e)
         {
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0) {
 	            this.txtMotionExpansionPixcel1.Text = CheckCustomParameter(this.txtMotionExpansionPixcel1.Text, 0, 2);
 			} else {
 	            this.txtMotionExpansionPixcel1.Text = CheckCustomParameter(this.txtMotionExpansionPixcel1.Text, 0, 8192);
@@ -1083,7 +1083,7 @@ namespace InstallTool
         {
             // The stricter floor of 50 applies only when the version check is positive and IsDemo
             // is false. Otherwise the floor is 1.
-            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0 && !IsDemo) {
+            if (CheckVer1_1_1_15404_Over(this.dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0 && !IsDemo) {
 	            this.txtHumanThreshold.Text = CheckCustomParameter(this.txtHumanThreshold.Text, 50, 1000);
 			} else {
 	            this.txtHumanThreshold.Text = CheckCustomParameter(this.txtHumanThreshold.Text, 1, 1000);

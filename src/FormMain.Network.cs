@@ -33,7 +33,7 @@ namespace InstallTool
 
                 // The row count is saved before the add so the code can tell whether the grid
                 // really gained a row before selecting it.
-                int rows = dataGridView1.Rows.Count;
+                int rowCountBefore = dataGridView1.Rows.Count;
                 DataTable tbl = null;
                 // The table is taken from _bindingSource when it has a data source and otherwise
                 // from the grid itself. The same rule is repeated wherever the table is needed.
@@ -58,18 +58,18 @@ namespace InstallTool
                 // The pending edit is committed so that Rows.Count below includes the row just
                 // added.
                 dataGridView1.EndEdit();
-                int rows2 = dataGridView1.Rows.Count;
+                int rowCountAfter = dataGridView1.Rows.Count;
 
                 //選択
                 int nRowIndex = dataGridView1.Rows.Count - 1;
                 // The new row is marked as connected and the content-click handler is run for
                 // column 0, so adding a unit behaves like ticking its connect cell.
-                if ((0 <= nRowIndex) && (rows < rows2))
+                if ((0 <= nRowIndex) && (rowCountBefore < rowCountAfter))
                 {
                     tbl.Rows[nRowIndex][COL_INDEX_CONNECT] = true;
                     dataGridView1.Rows[nRowIndex].Selected = true;
 
-                    DataGridViewCellEventArgs evtArgs = new DataGridViewCellEventArgs(0, nRowIndex);
+                    DataGridViewCellEventArgs evtArgs = new DataGridViewCellEventArgs(COL_INDEX_CONNECT, nRowIndex);
                     dataGridView1_CellContentClick(dataGridView1, evtArgs);
                 }
             }
@@ -195,13 +195,13 @@ namespace InstallTool
                     DataRow newRow = tbl.NewRow();
                     // Every found unit is added with the connect flag cleared. The other six
                     // columns are copied by position.
-                    newRow[0] = false;
-                    newRow[1] = searchRow[1];
-                    newRow[2] = searchRow[2];
-                    newRow[3] = searchRow[3];
-                    newRow[4] = searchRow[4];
-                    newRow[5] = searchRow[5];
-                    newRow[6] = searchRow[6];
+                    newRow[COL_INDEX_CONNECT] = false;
+                    newRow[COL_INDEX_IP] = searchRow[COL_INDEX_IP];
+                    newRow[COL_INDEX_PORT] = searchRow[COL_INDEX_PORT];
+                    newRow[COL_INDEX_NAME] = searchRow[COL_INDEX_NAME];
+                    newRow[COL_INDEX_STATUS] = searchRow[COL_INDEX_STATUS];
+                    newRow[COL_INDEX_ID] = searchRow[COL_INDEX_ID];
+                    newRow[COL_INDEX_BASE_ACTION_MODE] = searchRow[COL_INDEX_BASE_ACTION_MODE];
                     tbl.Rows.Add(newRow);
                 }
                 //再読み込み
@@ -238,7 +238,7 @@ namespace InstallTool
 
                     InitialProgressBar(nEnd - nStart + 1);
 
-                    IProgress<int> p = progress;
+                    IProgress<int> progressReporter = progress;
 
                     int nProgressCount = 1;
                     string basestr = frmNetwork.IPStart.Substring(0, frmNetwork.IPStart.LastIndexOf('.')) + ".{0}";
@@ -264,8 +264,7 @@ namespace InstallTool
                             {
                                 // Hosts already in the grid table at IP and port 9600 are skipped.
                                 // IsOverlapIpPort reads the grid table, not _networkSearchTable.
-                                bool state = IsOverlapIpPort(strIP, 9600);
-                                if (!state)
+                                if (!IsOverlapIpPort(strIP, 9600))
                                 {
                                     this._networkSearchTable.Rows.Add(
                                         false,
@@ -292,7 +291,7 @@ namespace InstallTool
                         }
                         // Progress is reported once per address, including ones that gave no
                         // answer, so the bar reaches nEnd - nStart + 1.
-                        p.Report(nProgressCount++);
+                        progressReporter.Report(nProgressCount++);
                     }
                 }
                 // A completed or cancelled search returns 0. Only an exception gives
@@ -487,7 +486,7 @@ namespace InstallTool
         {
             // Column 6 holds the action mode, which is written back before the row is linked to
             // the view again.
-            row.Cells[6].Value = view.HvcfInfo.BaseActionMode;
+            row.Cells[COL_INDEX_BASE_ACTION_MODE].Value = view.HvcfInfo.BaseActionMode;
             LinkDataGridViewToView(row, view, true);
         }
         #endregion
@@ -1250,8 +1249,8 @@ namespace InstallTool
         {
             // Columns 1 and 2 are IP and port. They are rewritten together with the full name so
             // the grid and the name match the unit's new address.
-            row.Cells[1].Value = view.HvcfInfo.Connection.IP;
-            row.Cells[2].Value = view.HvcfInfo.Connection.Port;
+            row.Cells[COL_INDEX_IP].Value = view.HvcfInfo.Connection.IP;
+            row.Cells[COL_INDEX_PORT].Value = view.HvcfInfo.Connection.Port;
             view.HvcfInfo.HVCFFullName = string.Format("{0}({1})[{2}]", view.HvcfInfo.Connection.IP, view.HvcfInfo.Connection.Port, view.HvcfInfo.HVCFName);
         }
 
@@ -1288,8 +1287,7 @@ namespace InstallTool
         /// <returns></returns>
         public stMask GetMaskArea()
         {
-            string s = (string)MasklistBox.SelectedItem;
-            return maskFromString(s);
+            return maskFromString((string)MasklistBox.SelectedItem);
         }
 
         /// <summary>
@@ -1298,8 +1296,7 @@ namespace InstallTool
         /// <returns></returns>
         public stMask GetMaskArea(int nIndex)
         {
-            string s = (string)MasklistBox.Items[nIndex];
-            return maskFromString(s);
+            return maskFromString((string)MasklistBox.Items[nIndex]);
         }
         /// <summary>
         /// 選択したマスクの値を反映

@@ -218,9 +218,9 @@ namespace InstallTool
                 }
 
                 // The default new mask is a 21x21 square, inclusive bounds.
-                string s = "(350,350)-(370,370)";
+                string maskText = "(350,350)-(370,370)";
 
-                MasklistBox.Items.Add(s);
+                MasklistBox.Items.Add(maskText);
                 MasklistBox.SelectedIndex = MasklistBox.Items.Count - 1;
                 SetEnabledMaskListControls(true);
 
@@ -267,10 +267,10 @@ namespace InstallTool
                     // top <= bottom. A zero-width or zero-height mask is allowed.
                     if (mask.nLeft < 0 ||
                         mask.nLeft > mask.nRight ||
-                        mask.nRight >= 720 ||
+                        mask.nRight >= IMAGE_DISP_WIDTH ||
                         mask.nTop < 0 ||
                         mask.nTop > mask.nBottom ||
-                        mask.nBottom >= 720)
+                        mask.nBottom >= IMAGE_DISP_HEIGHT)
                     {
                         // 値がマイナス
                         errorDialogInThread(ErrorForm.txtErrorMaskValue);
@@ -304,12 +304,12 @@ namespace InstallTool
                     return;
                 }
 
-                string s = maskToString(mask);
+                string maskText = maskToString(mask);
 
                 // Replaced by remove then insert, which leaves the selection and the count
                 // unchanged.
                 MasklistBox.Items.RemoveAt(index);
-                MasklistBox.Items.Insert(index, s);
+                MasklistBox.Items.Insert(index, maskText);
                 MasklistBox.SelectedIndex = index;
 
                 buttonUpdateParameter.Enabled = true;
@@ -394,15 +394,15 @@ namespace InstallTool
                 // gives 500 - 1 = 499, and the clamped 2.8 m gives 720 - 1 = 719, the largest
                 // coordinate the change handler accepts. Heights below 2.5 m give a smaller value.
                 int size = (int)Math.Floor(500 + (220 * (hight - 2.50) / (2.8 - 2.50)) - 1);
-                string s = "({0},{1})-({2},{3})";
+                string maskFormat = "({0},{1})-({2},{3})";
 
                 // Four thin strips, one pixel thick, along the left, top, right and bottom edges
                 // of the size x size square. This is why this button needs room for four entries:
                 // a count of at most 12 keeps the total within the limit of 16.
-                MasklistBox.Items.Add(string.Format(s, 0, 0, 1, size));
-                MasklistBox.Items.Add(string.Format(s, 0, 0, size, 1));
-                MasklistBox.Items.Add(string.Format(s, size - 1, 0, size, size));
-                MasklistBox.Items.Add(string.Format(s, 0, size - 1, size, size));
+                MasklistBox.Items.Add(string.Format(maskFormat, 0, 0, 1, size));
+                MasklistBox.Items.Add(string.Format(maskFormat, 0, 0, size, 1));
+                MasklistBox.Items.Add(string.Format(maskFormat, size - 1, 0, size, size));
+                MasklistBox.Items.Add(string.Format(maskFormat, 0, size - 1, size, size));
 
                 MasklistBox.SelectedIndex = MasklistBox.Items.Count - 1;
                 SetEnabledMaskListControls(true);
@@ -560,7 +560,7 @@ namespace InstallTool
 
         public void SetUpdateCustomAfter(DataGridViewRow row, View view)
         {
-            row.Cells[6].Value = view.HvcfInfo.BaseActionMode;
+            row.Cells[COL_INDEX_BASE_ACTION_MODE].Value = view.HvcfInfo.BaseActionMode;
         }
         private void nudInstallationHeight_ValueChanged(object sender, EventArgs e)
         {
@@ -700,7 +700,7 @@ namespace InstallTool
         {
             // The firmware version string in column 7 of the selected grid row chooses which INI
             // file supplies the values. This assumes a row is selected.
-            if (CheckVer1_1_1_15404_Over(dataGridView1.SelectedRows[0].Cells[7].Value.ToString()) > 0)
+            if (CheckVer1_1_1_15404_Over(dataGridView1.SelectedRows[0].Cells[COL_INDEX_VERSION_INFO].Value.ToString()) > 0)
             {
                 _iniFile = new IniFile("CustomParam_V1_1_1_15404_later.ini");
             }
@@ -889,8 +889,8 @@ namespace InstallTool
             {
                 // Rewrites the text from the parsed value, removing any fractional or partial
                 // entry left in the box.
-                int num = (int)nudInstallationHeight.Value;
-                nudInstallationHeight.Text = num.ToString();
+                int height = (int)nudInstallationHeight.Value;
+                nudInstallationHeight.Text = height.ToString();
             }
             catch (Exception ex)
             {
@@ -902,8 +902,8 @@ namespace InstallTool
         {
             try
             {
-                int num = (int)nudSavingTime.Value;
-                nudSavingTime.Text = num.ToString();
+                int savingTime = (int)nudSavingTime.Value;
+                nudSavingTime.Text = savingTime.ToString();
             }
             catch (Exception ex)
             {
@@ -917,33 +917,33 @@ namespace InstallTool
         /// </summary>
         private void HOST1textBox_Leave(object sender, EventArgs e)
         {
-            int num = 192;
+            int value = 192;
 
             try
             {
-                num = int.Parse(HOST1textBox.Text);
+                value = int.Parse(HOST1textBox.Text);
             }
             catch
             {
-                num = 192;
+                value = 192;
             }
 
-            if (num > 223)
+            if (value > 223)
             {
-                num = 223;
+                value = 223;
             }
 
-            if (num < 1)
+            if (value < 1)
             {
-                num = 1;
+                value = 1;
             }
 
-            if (num == 127)
+            if (value == 127)
             {
-                num = 128;
+                value = 128;
             }
 
-            HOST1textBox.Text = num.ToString();
+            HOST1textBox.Text = value.ToString();
         }
     }
     #endregion

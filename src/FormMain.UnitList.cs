@@ -268,32 +268,32 @@ namespace InstallTool
             dataGridView1.RowHeadersWidth = 40;
             if (Program.DevLan.Equals("ja"))
             {
-                dataGridView1.Columns[0].Width = 40;
-                dataGridView1.Columns[1].Width = 90;
-                dataGridView1.Columns[2].Width = 90;
-                dataGridView1.Columns[3].Width = 140;
-                dataGridView1.Columns[4].Width = 70;
-                dataGridView1.Columns[5].Width = 50;
-                dataGridView1.Columns[6].Width = 180;
-                dataGridView1.Columns[7].Width = 20;
+                dataGridView1.Columns[COL_INDEX_CONNECT].Width = 40;
+                dataGridView1.Columns[COL_INDEX_IP].Width = 90;
+                dataGridView1.Columns[COL_INDEX_PORT].Width = 90;
+                dataGridView1.Columns[COL_INDEX_NAME].Width = 140;
+                dataGridView1.Columns[COL_INDEX_STATUS].Width = 70;
+                dataGridView1.Columns[COL_INDEX_ID].Width = 50;
+                dataGridView1.Columns[COL_INDEX_BASE_ACTION_MODE].Width = 180;
+                dataGridView1.Columns[COL_INDEX_VERSION_INFO].Width = 20;
             }
             else
             {
-                dataGridView1.Columns[0].Width = 60;
-                dataGridView1.Columns[1].Width = 90;
-                dataGridView1.Columns[2].Width = 90;
-                dataGridView1.Columns[3].Width = 105;
-                dataGridView1.Columns[4].Width = 85;
-                dataGridView1.Columns[5].Width = 50;
-                dataGridView1.Columns[6].Width = 180;
-                dataGridView1.Columns[7].Width = 20;
+                dataGridView1.Columns[COL_INDEX_CONNECT].Width = 60;
+                dataGridView1.Columns[COL_INDEX_IP].Width = 90;
+                dataGridView1.Columns[COL_INDEX_PORT].Width = 90;
+                dataGridView1.Columns[COL_INDEX_NAME].Width = 105;
+                dataGridView1.Columns[COL_INDEX_STATUS].Width = 85;
+                dataGridView1.Columns[COL_INDEX_ID].Width = 50;
+                dataGridView1.Columns[COL_INDEX_BASE_ACTION_MODE].Width = 180;
+                dataGridView1.Columns[COL_INDEX_VERSION_INFO].Width = 20;
             }
             // ID, base action mode and version stay in the table for lookups but are hidden from
             // the grid.
-            dataGridView1.Columns[5].Visible = false;
-            dataGridView1.Columns[6].Visible = false;
-            dataGridView1.Columns[7].Visible = false;
-            dataGridView1.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            dataGridView1.Columns[COL_INDEX_ID].Visible = false;
+            dataGridView1.Columns[COL_INDEX_BASE_ACTION_MODE].Visible = false;
+            dataGridView1.Columns[COL_INDEX_VERSION_INFO].Visible = false;
+            dataGridView1.Columns[COL_INDEX_PORT].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             SetReadOnly();
 
@@ -321,7 +321,7 @@ namespace InstallTool
         {
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                DataGridViewCheckBoxCell cell = ((DataGridViewCheckBoxCell)row.Cells[0]);
+                DataGridViewCheckBoxCell cell = ((DataGridViewCheckBoxCell)row.Cells[COL_INDEX_CONNECT]);
                 if (cell.Value == null || (bool)cell.Value == true)
                 {
                     SetReadOnlyRow(row, true);
@@ -516,10 +516,10 @@ namespace InstallTool
                 // setting the value does not start a second connect.
                 foreach (DataGridViewRow row in dataGridView1.Rows)
                 {
-                    if (row.Cells[4].Value.ToString().Equals(this.COL_STATUS_CONNECTED) || row.Cells[4].Value.ToString().Equals(this.COL_STATUS_CONNECTING))
+                    if (row.Cells[COL_INDEX_STATUS].Value.ToString().Equals(this.COL_STATUS_CONNECTED) || row.Cells[COL_INDEX_STATUS].Value.ToString().Equals(this.COL_STATUS_CONNECTING))
                     {
                         this.dataGridView1.CellContentClick -= new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-                        row.Cells[0].Value = true;
+                        row.Cells[COL_INDEX_CONNECT].Value = true;
                         this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
                     }
                 }
@@ -530,8 +530,8 @@ namespace InstallTool
                 if (selectedRow.Count > 0)
                 {
                     selected = selectedRow[0];
-                    string ip = selected.Cells[1].Value.ToString();
-                    int port = int.Parse(selected.Cells[2].Value.ToString());
+                    string ip = selected.Cells[COL_INDEX_IP].Value.ToString();
+                    int port = int.Parse(selected.Cells[COL_INDEX_PORT].Value.ToString());
                     nowView = this.GetConnecedView(ip, port);
                     this.LinkDataGridViewToView(selected, nowView);
                 }
@@ -568,7 +568,7 @@ namespace InstallTool
                     if (selectedRow.Count > 0)
                     {
                         var selected = selectedRow[0];
-                        View nowView = this.GetConnecedView(selected.Cells[1].Value.ToString(), int.Parse(selected.Cells[2].Value.ToString()));
+                        View nowView = this.GetConnecedView(selected.Cells[COL_INDEX_IP].Value.ToString(), int.Parse(selected.Cells[COL_INDEX_PORT].Value.ToString()));
                         this.LinkDataGridViewToView(selected, nowView);
                     }
 
@@ -641,15 +641,15 @@ namespace InstallTool
             {
                 this.InitHvcfInfo(view);
 
-                string IP = row.Cells[1].Value.ToString();
-                int Port = int.Parse(row.Cells[2].Value.ToString());
-                string name = row.Cells[3].Value.ToString();
+                string IP = row.Cells[COL_INDEX_IP].Value.ToString();
+                int Port = int.Parse(row.Cells[COL_INDEX_PORT].Value.ToString());
+                string name = row.Cells[COL_INDEX_NAME].Value.ToString();
 
                 view.HvcfInfo.Connection.IP = IP;
                 view.HvcfInfo.Connection.Port = Port;
                 view.HvcfInfo.HVCFName = name;
                 view.HvcfInfo.HVCFFullName = string.Format("{0}({1})[{2}]", IP, Port, name);
-                view.HvcfInfo.BaseActionMode = int.Parse(row.Cells[6].Value.ToString());
+                view.HvcfInfo.BaseActionMode = int.Parse(row.Cells[COL_INDEX_BASE_ACTION_MODE].Value.ToString());
                 // The view number is taken from the control name ("view3" gives 3) and also stored
                 // in hidden column 5, which is how GetDataGridViewRow later finds the row again
                 // from the view.
@@ -657,8 +657,8 @@ namespace InstallTool
 
                 // The row shows Connecting and is locked until the view reports back through
                 // SetConnectAfter.
-                row.Cells[4].Value = COL_STATUS_CONNECTING;
-                row.Cells[5].Value = int.Parse(view.Name.Replace("view", ""));
+                row.Cells[COL_INDEX_STATUS].Value = COL_STATUS_CONNECTING;
+                row.Cells[COL_INDEX_ID].Value = int.Parse(view.Name.Replace("view", ""));
 
                 // Delete stays disabled while a row is linked to a view, so a connected entry
                 // cannot be removed.
@@ -673,7 +673,7 @@ namespace InstallTool
         {
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                if (row.Cells[5].Value.Equals(id))
+                if (row.Cells[COL_INDEX_ID].Value.Equals(id))
                 {
                     return row;
                 }
@@ -694,7 +694,7 @@ namespace InstallTool
 
             if (isSuccess == false)
             {
-                row.Cells[0].Value = false;
+                row.Cells[COL_INDEX_CONNECT].Value = false;
                 dataGridView1.EndEdit();
                 this.InitHvcfInfo(view);
 
@@ -725,7 +725,7 @@ namespace InstallTool
         /// </summary>
         private void DisConnect(DataGridViewRow row)
         {
-            View view = this.GetConnecedView(row.Cells[1].Value.ToString(), int.Parse(row.Cells[2].Value.ToString()));
+            View view = this.GetConnecedView(row.Cells[COL_INDEX_IP].Value.ToString(), int.Parse(row.Cells[COL_INDEX_PORT].Value.ToString()));
             if (view == null)
             {
                 this.errorDialogInThread(ErrorForm.txtErrorDisConnected);
@@ -753,7 +753,7 @@ namespace InstallTool
                 string value = (e.FormattedValue == null) ? string.Empty : e.FormattedValue.ToString();
                 switch (e.ColumnIndex)
                 {
-                    case 1:
+                    case COL_INDEX_IP:
                         if (value.Equals(string.Empty))
                         {
                             SetErrorMessage(dgv, e.RowIndex, e.ColumnIndex, string.Format(ErrorForm.txtErrorInputNothing, Program.DevLan.Equals("ja") ? "IPアドレス" : "IP address"));
@@ -781,7 +781,7 @@ namespace InstallTool
                             }
                         }
                         break;
-                    case 2:
+                    case COL_INDEX_PORT:
                         if (value.Equals(string.Empty))
                         {
                             SetErrorMessage(dgv, e.RowIndex, e.ColumnIndex, string.Format(ErrorForm.txtErrorInputNothing, Program.DevLan.Equals("ja") ? "ポート番号" : "port number"));
@@ -805,7 +805,7 @@ namespace InstallTool
                             SetErrorMessage(dgv, e.RowIndex, e.ColumnIndex, string.Empty);
                         }
                         break;
-                    case 3:
+                    case COL_INDEX_NAME:
                         if (value.Equals(string.Empty))
                         {
                             SetErrorMessage(dgv, e.RowIndex, e.ColumnIndex, string.Format(ErrorForm.txtErrorInputNothing, Program.DevLan.Equals("ja") ? "名称" : "Name"));
@@ -843,10 +843,10 @@ namespace InstallTool
             {
                 DataGridView dgv = (DataGridView)sender;
 
-                if (dgv.Rows[e.RowIndex].Cells[1].Value != null)
+                if (dgv.Rows[e.RowIndex].Cells[COL_INDEX_IP].Value != null)
                 {
-                    string ip = dgv.Rows[e.RowIndex].Cells[1].Value.ToString();
-                    int port = int.Parse(dgv.Rows[e.RowIndex].Cells[2].Value.ToString());
+                    string ip = dgv.Rows[e.RowIndex].Cells[COL_INDEX_IP].Value.ToString();
+                    int port = int.Parse(dgv.Rows[e.RowIndex].Cells[COL_INDEX_PORT].Value.ToString());
 
                     if (this.IsOverlapIpPort(ip, port, e.RowIndex))
                     {
@@ -880,8 +880,8 @@ namespace InstallTool
                 try
                 {
                     var selected = selectedRow[0];
-                    string ip = selected.Cells[1].Value.ToString();
-                    int port = int.Parse(selected.Cells[2].Value.ToString());
+                    string ip = selected.Cells[COL_INDEX_IP].Value.ToString();
+                    int port = int.Parse(selected.Cells[COL_INDEX_PORT].Value.ToString());
                     View view = this.GetConnecedView(ip, port);
                     this.LinkDataGridViewToView(selected, view);
                 }
@@ -920,7 +920,7 @@ namespace InstallTool
                 if (view != null && view.HvcfInfo.IsAcquired)
                 {
                     var selectedRow = this.dataGridView1.SelectedRows;
-                    if (selectedRow.Count > 0 && selectedRow[0].Cells[5].Value.Equals(view.HvcfInfo.ID))
+                    if (selectedRow.Count > 0 && selectedRow[0].Cells[COL_INDEX_ID].Value.Equals(view.HvcfInfo.ID))
                     {
                         isSelectedRow = true;
                     }
@@ -965,8 +965,8 @@ namespace InstallTool
                 return;
             }
 
-            string ip = selectedRow[0].Cells[1].Value.ToString();
-            int port = int.Parse(selectedRow[0].Cells[2].Value.ToString());
+            string ip = selectedRow[0].Cells[COL_INDEX_IP].Value.ToString();
+            int port = int.Parse(selectedRow[0].Cells[COL_INDEX_PORT].Value.ToString());
             if (this.GetConnecedView(ip, port) == null)
             {
                 this.buttonHvcfDel.Enabled = true;
@@ -979,8 +979,8 @@ namespace InstallTool
 
         private void SetEnableControlsHvcf(DataGridViewRow row)
         {
-            string ip = row.Cells[1].Value.ToString();
-            int port = int.Parse(row.Cells[2].Value.ToString());
+            string ip = row.Cells[COL_INDEX_IP].Value.ToString();
+            int port = int.Parse(row.Cells[COL_INDEX_PORT].Value.ToString());
             if (this.GetConnecedView(ip, port) == null)
             {
                 this.buttonHvcfDel.Enabled = true;

@@ -76,8 +76,8 @@ namespace InstallTool
             foreach (DataGridViewRow _row in dataGridView1.Rows)
             {
                 // Finds the first row whose IP and port match, or null; a null cell value throws.
-                if (_row.Cells[1].Value.ToString().Equals(ip) && 
-                    int.Parse(_row.Cells[2].Value.ToString()) == port)
+                if (_row.Cells[COL_INDEX_IP].Value.ToString().Equals(ip) && 
+                    int.Parse(_row.Cells[COL_INDEX_PORT].Value.ToString()) == port)
                 {
                     selectedRow = _row;
                     break;
@@ -577,8 +577,8 @@ namespace InstallTool
             }
             // Column 1 holds the IP and column 2 the port; int.Parse throws if the port cell is
             // not a number.
-            string ip = seleted[0].Cells[1].Value.ToString();
-            int port = int.Parse(seleted[0].Cells[2].Value.ToString());
+            string ip = seleted[0].Cells[COL_INDEX_IP].Value.ToString();
+            int port = int.Parse(seleted[0].Cells[COL_INDEX_PORT].Value.ToString());
 
             view = GetConnecedView(ip, port);
 

@@ -399,17 +399,17 @@ namespace InstallTool
                 // The IP column must hold exactly four dot-separated integers; fewer parts make
                 // the index throw and a non-number makes int.Parse throw, which aborts the whole
                 // save.
-                string[] ipValue = dr[1].ToString().Split('.');
+                string[] ipValue = dr[COL_INDEX_IP].ToString().Split('.');
 
                 hvcf.IP.nIP0 = int.Parse(ipValue[0]);
                 hvcf.IP.nIP1 = int.Parse(ipValue[1]);
                 hvcf.IP.nIP2 = int.Parse(ipValue[2]);
                 hvcf.IP.nIP3 = int.Parse(ipValue[3]);
-                hvcf.Port = int.Parse(dr[2].ToString());
-                hvcf.Name = dr[3].ToString();
+                hvcf.Port = int.Parse(dr[COL_INDEX_PORT].ToString());
+                hvcf.Name = dr[COL_INDEX_NAME].ToString();
                 // Columns are read by position and match the COL_INDEX_* constants: 1 IP, 2 port,
                 // 3 name, 6 base action mode.
-                hvcf.BaseActionMode = int.Parse(dr[6].ToString());
+                hvcf.BaseActionMode = int.Parse(dr[COL_INDEX_BASE_ACTION_MODE].ToString());
 
                 save.MachineList.Add(hvcf);
             }

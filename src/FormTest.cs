@@ -274,16 +274,16 @@ namespace InstallTool
                             }
                         }
 
-                        List<byte> list = new List<byte>();
+                        List<byte> sendBytes = new List<byte>();
                         // Hex text is packed two characters per byte. An odd trailing character is
                         // dropped; for example "ABC" becomes the single byte 0xAB. Any non-hex
                         // pair throws, and the catch below then drops the client.
                         for (int i = 0; i < tmp.Length / 2; i++)
                         {
-                            list.Add(Convert.ToByte(tmp.Substring(i * 2, 2), 16));
+                            sendBytes.Add(Convert.ToByte(tmp.Substring(i * 2, 2), 16));
                         }
 
-                        byte[] sendBuff2 = list.ToArray();
+                        byte[] sendBuff2 = sendBytes.ToArray();
 
                         ns.Write(sendBuff2, 0, sendBuff2.Length);
                         // The pause spaces out replies on this connection. It is not required by

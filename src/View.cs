@@ -2458,8 +2458,7 @@ namespace InstallTool
 		//
 		private int GetCenter()
 		{
-			int nRet = this._hvcfCommand.GetCenter();
-			return nRet;
+			return this._hvcfCommand.GetCenter();
 		}
 
 		//
